@@ -1,0 +1,14 @@
+namespace Garnebex.Helpers
+{
+	public class Skype
+	{
+		/// <summary>
+		/// For login "jdoe" this gives "skype:jdoe?call" or "skype:jdoe?chat". The login is
+		/// inserted as is.
+		/// </summary>
+		public static string GetUri(string skypeLogin, bool isForCall)
+		{
+			return $"skype:{skypeLogin}?{(isForCall ? "call" : "chat")}";
+		}
+    }
+}
