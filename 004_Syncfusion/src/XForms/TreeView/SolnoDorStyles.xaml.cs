@@ -2,6 +2,8 @@ using System.CodeDom.Compiler;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
+[assembly: XamlResourceId("Syncfusion.XForms.TreeView.Control.Theme.SolnoDorStyles.xaml", "Control/Theme/SolnoDorStyles.xaml", typeof(Syncfusion.XForms.TreeView.SolnoDorStyles))]
+
 namespace Syncfusion.XForms.TreeView
 {
     [XamlFilePathAttribute("Control\\Theme\\SolnoDorStyles.xaml")]

@@ -1,0 +1,98 @@
+using System;
+using System.Collections.ObjectModel;
+using System.Collections.Specialized;
+using Xamarin.Forms.Internals;
+
+namespace Syncfusion.TreeView.Engine
+{
+    /// <summary>
+    /// The child nodes of one node (or, with a null owner, the root nodes of a tree view).
+    /// </summary>
+    [Preserve(AllMembers = true)]
+    public class TreeViewNodeCollection : ObservableCollection<TreeViewNode>, IDisposable
+    {
+        private readonly TreeViewNode _owner;
+
+        public TreeViewNodeCollection(TreeViewNode owner)
+        {
+            _owner = owner;
+        }
+
+        public void Dispose()
+        {
+            foreach (var node in this)
+            {
+                node.Dispose();
+            }
+
+            this.Items.Clear();
+        }
+
+        protected override void InsertItem(int index, TreeViewNode item)
+        {
+            base.InsertItem(index, item);
+            this.Attach(item);
+        }
+
+        protected override void SetItem(int index, TreeViewNode item)
+        {
+            this.Detach(this[index]);
+            base.SetItem(index, item);
+            this.Attach(item);
+        }
+
+        protected override void RemoveItem(int index)
+        {
+            var node = this[index];
+            base.RemoveItem(index);
+            this.Detach(node);
+        }
+
+        protected override void ClearItems()
+        {
+            var nodes = new TreeViewNode[this.Count];
+            this.CopyTo(nodes, 0);
+            base.ClearItems();
+            foreach (var node in nodes)
+            {
+                this.Detach(node);
+            }
+        }
+
+        protected override void OnCollectionChanged(NotifyCollectionChangedEventArgs e)
+        {
+            base.OnCollectionChanged(e);
+            _owner?.NotifyCollectionChangedToRootNode(_owner, this.Count, e);
+        }
+
+        private void Attach(TreeViewNode node)
+        {
+            node.ParentNode = _owner;
+            node.SubscribeContentPropertyChange();
+            StoreLevels(node);
+            _owner?.SetDirtyOnExpandOrCollapse();
+        }
+
+        private void Detach(TreeViewNode node)
+        {
+            node.UnSubscribeContentPropertyChange();
+            node.ParentNode = null;
+            StoreLevels(node);
+            _owner?.SetDirtyOnExpandOrCollapse();
+        }
+
+        /// <summary>
+        /// Stores the new depth in the node and its descendants, because max-level recalculation
+        /// reads the stored level, and marks them dirty so their max levels are recalculated.
+        /// </summary>
+        private static void StoreLevels(TreeViewNode node)
+        {
+            node.Level = node.Level;
+            node.SetDirty();
+            foreach (var child in node.ChildNodes)
+            {
+                StoreLevels(child);
+            }
+        }
+    }
+}

@@ -1,0 +1,147 @@
+// Stand-in for the Plugin.NetStandardStorage package: folders and files over System.IO.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using Plugin.NetStandardStorage.Abstractions.Interfaces;
+using Plugin.NetStandardStorage.Abstractions.Types;
+
+namespace Plugin.NetStandardStorage.Abstractions.Types
+{
+    public enum CreationCollisionOption
+    {
+        GenerateUniqueName,
+        ReplaceExisting,
+        FailIfExists,
+        OpenIfExists
+    }
+}
+
+namespace Plugin.NetStandardStorage.Abstractions.Interfaces
+{
+    public interface IFile
+    {
+        string Name { get; }
+        string FullPath { get; }
+        Stream Open(FileAccess access);
+        void Delete();
+    }
+
+    public interface IFolder
+    {
+        string Name { get; }
+        string FullPath { get; }
+        IFolder CreateFolder(string name, CreationCollisionOption option);
+        IFile CreateFile(string name, CreationCollisionOption option);
+        IFile GetFile(string name);
+        bool CheckFileExists(string name);
+        IList<IFile> GetFiles();
+        void Delete();
+    }
+}
+
+namespace Plugin.NetStandardStorage.Implementations
+{
+    public class FileSystem
+    {
+        public IFolder GetFolderFromPath(string path)
+        {
+            return new Folder(path);
+        }
+
+        public IFile GetFileFromPath(string path)
+        {
+            return File.Exists(path) ? new StorageFile(path) : null;
+        }
+    }
+
+    class StorageFile : IFile
+    {
+        public StorageFile(string path)
+        {
+            FullPath = path;
+        }
+
+        public string Name => Path.GetFileName(FullPath);
+        public string FullPath { get; }
+
+        public Stream Open(FileAccess access)
+        {
+            return new FileStream(FullPath, access == FileAccess.Read ? FileMode.Open : FileMode.OpenOrCreate, access);
+        }
+
+        public void Delete()
+        {
+            File.Delete(FullPath);
+        }
+    }
+
+    class Folder : IFolder
+    {
+        public Folder(string path)
+        {
+            FullPath = path;
+        }
+
+        public string Name => Path.GetFileName(FullPath);
+        public string FullPath { get; }
+
+        public IFolder CreateFolder(string name, CreationCollisionOption option)
+        {
+            var path = Resolve(name, option, Directory.Exists);
+            if (option == CreationCollisionOption.ReplaceExisting && Directory.Exists(path))
+            {
+                Directory.Delete(path, true);
+            }
+            Directory.CreateDirectory(path);
+            return new Folder(path);
+        }
+
+        public IFile CreateFile(string name, CreationCollisionOption option)
+        {
+            var path = Resolve(name, option, File.Exists);
+            if (option != CreationCollisionOption.OpenIfExists || !File.Exists(path))
+            {
+                File.WriteAllBytes(path, new byte[0]);
+            }
+            return new StorageFile(path);
+        }
+
+        public IFile GetFile(string name)
+        {
+            return CheckFileExists(name) ? new StorageFile(Path.Combine(FullPath, name)) : null;
+        }
+
+        public bool CheckFileExists(string name)
+        {
+            return File.Exists(Path.Combine(FullPath, name));
+        }
+
+        public IList<IFile> GetFiles()
+        {
+            return Directory.GetFiles(FullPath).Select(f => (IFile)new StorageFile(f)).ToList();
+        }
+
+        public void Delete()
+        {
+            Directory.Delete(FullPath, true);
+        }
+
+        /// <summary>
+        /// The path the new item takes: FailIfExists throws on an existing one, GenerateUniqueName numbers it.
+        /// </summary>
+        string Resolve(string name, CreationCollisionOption option, Func<string, bool> exists)
+        {
+            var path = Path.Combine(FullPath, name);
+            if (exists(path) && option == CreationCollisionOption.FailIfExists)
+            {
+                throw new IOException($"'{path}' already exists");
+            }
+            for (var i = 2; exists(path) && option == CreationCollisionOption.GenerateUniqueName; i++)
+            {
+                path = Path.Combine(FullPath, $"{Path.GetFileNameWithoutExtension(name)} ({i}){Path.GetExtension(name)}");
+            }
+            return path;
+        }
+    }
+}
