@@ -167,6 +167,8 @@ namespace Garnebex
 
         protected override void OnStart()
         {
+            // The photo cache and the stored users' photo records are made anew on the first start.
+            Helpers.UsersHelper.Init();
             base.OnStart();
             // Start routes through OnResume so the first launch also sends the resume action.
             OnResume();

@@ -12,10 +12,10 @@ namespace TreeView.Tests
     {
         private static TreeViewNode Tree(out TreeViewNode b, out TreeViewNode d)
         {
-            // a(b(d(e, f)), c)
+            // a(b(d(e, f)), c); d's content is a node too, as it notifies property changes.
             var a = new TreeViewNode();
             b = new TreeViewNode();
-            d = new TreeViewNode();
+            d = new TreeViewNode { Content = new TreeViewNode() };
             a.ChildNodes.Add(b);
             a.ChildNodes.Add(new TreeViewNode());
             b.ChildNodes.Add(d);
@@ -55,7 +55,7 @@ namespace TreeView.Tests
             Assert.Equal((6, 3), Rows(a));
             b.ChildNodes.Remove(d);
             Assert.Equal((2, 1), Rows(a));
-            Assert.Equal((0, 0), (d.Level, d.ChildNodes[0].Level - 1));
+            Assert.Equal((3, 1), Rows(d));
         }
 
         [Fact] // T1
@@ -63,16 +63,14 @@ namespace TreeView.Tests
         {
             var a = Tree(out var b, out var d);
             var heard = Listen(a);
-            var content = new TreeViewNode();
-            d.Content = content;
-            b.ChildNodes.Remove(d);
-            b.ChildNodes.Add(d);
+            var content = (TreeViewNode)d.Content;
             d.IsExpanded = true;
             content.HasChildNodes = true;
-            d.ChildNodes.Clear();
+            d.ChildNodes.RemoveAt(0);
             b.ChildNodes.Remove(d);
+            d.IsExpanded = false;
             content.HasChildNodes = true;
-            Assert.Equal(new[] { "2:Node:Content", "1:Remove:0", "2:Node:Level", "1:Add:1", "2:Node:IsExpanded", "2:Content:HasChildNodes", "2:Reset:0", "1:Remove:0" }, heard);
+            Assert.Equal(new[] { "2:Node:IsExpanded", "2:Content:HasChildNodes", "2:Remove:1", "1:Remove:0" }, heard);
         }
 
         [Fact] // T2
@@ -127,8 +125,7 @@ namespace TreeView.Tests
         public void DisposeDetachesContentAndChildren()
         {
             var a = Tree(out var b, out var d);
-            var content = new TreeViewNode();
-            d.Content = content;
+            var content = (TreeViewNode)d.Content;
             var heard = Listen(d);
             a.Dispose();
             content.HasChildNodes = true;

@@ -1,11 +1,7 @@
 using Xamarin.Forms;
 using Garnebex.View;
 using Common.CoreStandard.View;
-using Realms;
-using Common.CoreStandard.Model.Message;
-using Common.CoreStandard.Model.Person;
 using Common.CoreStandard.Helpers;
-using Common.CoreStandard.View.Cell;
 using Common.CoreStandard.ViewModel;
 using Xamarin.Forms.Xaml;
 using Common.CoreStandard.WebService;

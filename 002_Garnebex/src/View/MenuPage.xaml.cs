@@ -55,7 +55,7 @@ namespace Garnebex.View
                        Filter = PersonsPageViewModel.FilterItem.All,
                        Icon = filter.Equals(PersonsPageViewModel.FilterItem.All)
                         ? "accept_white.png"
-                        : "ic_emplty.png"
+                        : "ic_empty.png"
                    }
                );
             _filterGroup.Add(
@@ -66,7 +66,7 @@ namespace Garnebex.View
                     Filter = PersonsPageViewModel.FilterItem.In,
                     Icon = filter.Equals(PersonsPageViewModel.FilterItem.In)
                               ? "accept_white.png"
-                              : "ic_emplty.png"
+                              : "ic_empty.png"
                 }
             );
             _filterGroup.Add(
@@ -77,7 +77,7 @@ namespace Garnebex.View
                      Filter = PersonsPageViewModel.FilterItem.HasKey,
                      Icon = filter.Equals(PersonsPageViewModel.FilterItem.HasKey)
                               ? "accept_white.png"
-                              : "ic_emplty.png"
+                              : "ic_empty.png"
                  }
             );
             _filterGroup.Add(
@@ -88,7 +88,7 @@ namespace Garnebex.View
                     Filter = PersonsPageViewModel.FilterItem.Out,
                     Icon = filter.Equals(PersonsPageViewModel.FilterItem.Out)
                          ? "accept_white.png"
-                         : "ic_emplty.png"
+                         : "ic_empty.png"
                 }
             );
             // Items appear in the order they are added, not by Id, so "by departments" (Id 6) is
@@ -101,7 +101,7 @@ namespace Garnebex.View
                     Filter = PersonsPageViewModel.FilterItem.Department,
                     Icon = filter.Equals(PersonsPageViewModel.FilterItem.Department)
                               ? "accept_white.png"
-                              : "ic_emplty.png"
+                              : "ic_empty.png"
                 }
             );
             _filterGroup.Add(
@@ -112,7 +112,7 @@ namespace Garnebex.View
                     Filter = PersonsPageViewModel.FilterItem.Place,
                     Icon = filter.Equals(PersonsPageViewModel.FilterItem.Place)
                            ? "accept_white.png"
-                           : "ic_emplty.png",
+                           : "ic_empty.png",
                     
                 }
             );

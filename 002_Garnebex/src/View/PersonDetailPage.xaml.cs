@@ -1,11 +1,11 @@
 using System;
 using Xamarin.Forms;
 using Garnebex.ViewModel;
+using Garnebex.Helpers;
 using Plugin.NetStandardStorage.Abstractions.Types;
 using Plugin.NetStandardStorage.Abstractions.Interfaces;
 using Common.CoreStandard;
 using Newtonsoft.Json.Linq;
-using Plugin.NetStandardStorage;
 using Common.CoreStandard.Interfaces;
 using Xamarin.Essentials;
 using Acr.UserDialogs;

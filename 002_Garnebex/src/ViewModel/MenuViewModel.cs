@@ -1,5 +1,4 @@
 using Common.CoreStandard.Helpers;
-using Common.CoreStandard.Navigation;
 using Common.CoreStandard.ViewModel;
 
 namespace Garnebex.ViewModel

@@ -8,7 +8,6 @@ using Common.CoreStandard.ViewModel;
 using Garnebex.Interfaces;
 using Garnebex.Model;
 
-using Garnebex.Popups;
 using Garnebex.Properties;
 using Garnebex.Repository;
 using Xamarin.Essentials;

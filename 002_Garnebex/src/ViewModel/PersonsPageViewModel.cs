@@ -1,6 +1,6 @@
+using Common.CoreStandard;
 using Common.CoreStandard.Converters;
 using Common.CoreStandard.Helpers;
-using Common.CoreStandard.Navigation;
 using Common.CoreStandard.Tools;
 using Common.CoreStandard.ViewModel;
 using Realms;

@@ -1,9 +1,11 @@
 using Garnebex.ViewModel;
 using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
 
 namespace Garnebex.View.Cell
 {
-    public partial class PersonViewTemplate : Grid
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class PersonViewTemplate : ContentView
     {
         /// <summary>
         /// Created with nameof(PersonViewModel), so the property is registered under the name
@@ -14,6 +16,7 @@ namespace Garnebex.View.Cell
         {
             // Binding to itself makes XAML bindings resolve against this control's own properties.
             BindingContext = this;
+            // Builds the XAML content and assigns photoView; access photoView only afterwards.
             InitializeComponent();
         }
     }

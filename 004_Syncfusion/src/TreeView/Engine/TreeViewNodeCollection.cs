@@ -28,35 +28,37 @@ namespace Syncfusion.TreeView.Engine
             this.Items.Clear();
         }
 
+        /// <summary>
+        /// Nodes are attached and detached before the change is raised, so handlers see the tree as
+        /// it now stands.
+        /// </summary>
         protected override void InsertItem(int index, TreeViewNode item)
         {
-            base.InsertItem(index, item);
             this.Attach(item);
+            base.InsertItem(index, item);
         }
 
         protected override void SetItem(int index, TreeViewNode item)
         {
             this.Detach(this[index]);
-            base.SetItem(index, item);
             this.Attach(item);
+            base.SetItem(index, item);
         }
 
         protected override void RemoveItem(int index)
         {
-            var node = this[index];
+            this.Detach(this[index]);
             base.RemoveItem(index);
-            this.Detach(node);
         }
 
         protected override void ClearItems()
         {
-            var nodes = new TreeViewNode[this.Count];
-            this.CopyTo(nodes, 0);
-            base.ClearItems();
-            foreach (var node in nodes)
+            foreach (var node in this)
             {
                 this.Detach(node);
             }
+
+            base.ClearItems();
         }
 
         protected override void OnCollectionChanged(NotifyCollectionChangedEventArgs e)

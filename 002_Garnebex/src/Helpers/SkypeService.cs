@@ -1,7 +1,14 @@
+using Xamarin.Essentials;
+
 namespace Garnebex.Helpers
 {
-	public class Skype
+	public class SkypeService
 	{
+		public static async void CallSkype(string skypeLogin)
+		{
+			await Launcher.OpenAsync(GetUri(skypeLogin, true));
+		}
+
 		/// <summary>
 		/// For login "jdoe" this gives "skype:jdoe?call" or "skype:jdoe?chat". The login is
 		/// inserted as is.
