@@ -1,0 +1,10 @@
+// Stand-in for FFImageLoading's CacheType.
+namespace FFImageLoading.Cache
+{
+    public enum CacheType
+    {
+        Memory,
+        Disk,
+        All
+    }
+}
