@@ -30,6 +30,7 @@ namespace EUSignStandardCommon
         public static void InitUsb()
         {
             if (_isUsbInited) return;
+            _isUsbInited = true;
             _repository.InitUsb();
             _repository.HardwareKeyPlugged += (sender, args) =>
             {
@@ -256,7 +257,7 @@ namespace EUSignStandardCommon
             if (EUSettings.CertificationCenter == null) return new EUResultBase(Properties.Resources.NeedSpecifyCertCenterInSettings);
             if (string.IsNullOrEmpty(key.Password))
             {
-                var passwordResult = await setPassword(loading);
+                var passwordResult = await setPassword(loading, key is PrivateKey);
                 if (!passwordResult.IsSet) return new EUResultBase(passwordResult.ErrorResult.Error);
                 key.Password = passwordResult.Password;
                 remember = passwordResult.Remember;
@@ -348,8 +349,6 @@ namespace EUSignStandardCommon
             await copyAssetsCertificates();
             var offline = EUSettings.IsOfflineMode;
             var currentCertificateCenter = EUSettings.CertificationCenter;
-            EUSettings.IsOfflineMode = false;
-            EUSettings.CertificationCenter = certificateCenter;
             var remember = false;
             // If a private key is already read, no password is asked for and an empty one is
             // passed to the repository.
@@ -369,6 +368,8 @@ namespace EUSignStandardCommon
                     password = key.Password;
                 }
             }
+            EUSettings.IsOfflineMode = false;
+            EUSettings.CertificationCenter = certificateCenter;
             var result = await Task.Run(() =>
             {
                 return _repository.SecureConnect(key, password, gateName, gatewayAddress, gatewayPort);
