@@ -27,7 +27,7 @@ namespace Garnebex.Droid
 
             // With this setting on, the base vibration and light values are kept; otherwise
             // vibration is forced on and light off.
-            if (Common.CoreStandard.Helpers.Settings.SignalAboutNotifications)
+            if (Garnebex.Helpers.Settings.SignalAboutNotifications)
             {
                 return parameters;
             }

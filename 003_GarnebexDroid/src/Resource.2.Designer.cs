@@ -7,6 +7,9 @@ namespace Garnebex.Droid {
         
         public partial class Drawable {
             
+            // aapt resource value: 0x7f020000
+            public const int splash = 2130837504;
+            
             static Drawable() {
                 global::Android.Runtime.ResourceIdManager.UpdateIdValues();
             }

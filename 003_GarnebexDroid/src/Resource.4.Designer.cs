@@ -8,6 +8,9 @@ namespace Garnebex.Droid
 		public partial class Style
 		{
 			
+			// aapt resource value: 0x7f090000
+			public const int MyTheme = 2131296256;
+			
 			static Style()
 			{
 				Android.Runtime.ResourceIdManager.UpdateIdValues();
