@@ -178,16 +178,15 @@ namespace Garnebex.ViewModel
                 }
                 // Reached even when the server returned null or nothing; resetPersons ignores an
                 // empty list, so the screen keeps its current content.
-                resetPersons(personsModels2);
+                await resetPersons(personsModels2);
                 await RefreshPhotos(personsModels2);
             }
         }
 
         /// <summary>
-        /// async void: callers cannot await it, and an exception thrown here is not passed back to
-        /// them.
+        /// RefreshPersons awaits it, so the photos are asked for the persons it has just shown.
         /// </summary>
-        private async void resetPersons(IList<Person> personsModels)
+        private async Task resetPersons(IList<Person> personsModels)
         {
             if (personsModels == null || !personsModels.Any())
             {
