@@ -94,7 +94,7 @@ namespace Device
         /// <summary>
         /// Sets the web-service address (when given), starts MainApplication and MainActivity and waits for the first screen.
         /// </summary>
-        public static Phone Start(string server, bool tablet = false)
+        public static Phone Start(string server, bool tablet = false, bool online = true)
         {
             var phone = _current = new Phone();
             if (server != null)
@@ -108,7 +108,7 @@ namespace Device
             Launcher.Handler = uri => phone.Event("Opened: " + uri);
             UiThread.Send(() =>
             {
-                Connectivity.SetNetworkAccess(NetworkAccess.Internet);
+                Connectivity.SetNetworkAccess(online ? NetworkAccess.Internet : NetworkAccess.None);
                 phone.MainApplication = new MainApplication(IntPtr.Zero, JniHandleOwnership.DoNotTransfer);
                 phone._instrumentation.CallApplicationOnCreate(phone.MainApplication);
                 phone.MainActivity = new MainActivity { Intent = new Intent(Intent.ActionMain) };
