@@ -13,7 +13,7 @@ namespace Common.CoreStandard.Controls
 
     /// <summary>
     /// A label whose text is a phone number or an e-mail address: a tap opens the dialler (tel:
-    /// with the number's digits) or the mail app (mailto:).
+    /// with the number's digits, keeping a leading +) or the mail app (mailto:).
     /// </summary>
     public class LinkDetectingLabel : Label
     {
@@ -37,7 +37,7 @@ namespace Common.CoreStandard.Controls
             if (DataLinkType == LinkType.Phone)
             {
                 var digits = new string((Text ?? "").Where(char.IsDigit).ToArray());
-                uri = digits.Length > 0 ? "tel:" + digits : null;
+                uri = digits.Length > 0 ? "tel:" + ((Text ?? "").TrimStart().StartsWith("+") ? "+" : "") + digits : null;
             }
             else if (DataLinkType == LinkType.Email && !string.IsNullOrWhiteSpace(Text))
             {

@@ -162,14 +162,17 @@ namespace Device
         }
 
         /// <summary>
-        /// Waits until nothing is queued on the UI thread and no HTTP call is open, for the Quiet time.
+        /// Waits until nothing is queued on the UI thread or the thread pool and no HTTP call is open, for the Quiet time.
         /// </summary>
         public void WaitIdle()
         {
             var deadline = DateTime.UtcNow + Timeout;
+            var poolBusy = 0L;
             while (DateTime.UtcNow < deadline)
             {
-                var last = new DateTime(Math.Max(UiThread.LastBusy.Ticks, Interlocked.Read(ref _lastHttpTicks)), DateTimeKind.Utc);
+                // Work queued on the thread pool (a call on its way out while the pool is short of threads) is the app's too.
+                poolBusy = ThreadPool.PendingWorkItemCount > 0 ? DateTime.UtcNow.Ticks : poolBusy;
+                var last = new DateTime(Math.Max(Math.Max(UiThread.LastBusy.Ticks, Interlocked.Read(ref _lastHttpTicks)), poolBusy), DateTimeKind.Utc);
                 if (UiThread.IsIdle && Volatile.Read(ref _httpCalls) == 0 && DateTime.UtcNow - last >= Quiet)
                 {
                     return;
@@ -208,8 +211,9 @@ namespace Device
 
         void Tap(string text)
         {
-            // The topmost layer is drawn last, so the last match wins; an exact match beats a partial one.
-            var target = _taps.LastOrDefault(t => string.Equals(t.Text, text, StringComparison.OrdinalIgnoreCase)).Tap
+            // The topmost layer is drawn last, so the last match wins; an exact match of the text or of one of its
+            // parts (a row's parts are joined by two spaces, as "(icon)  title") beats a partial one.
+            var target = _taps.LastOrDefault(t => t.Text.Split(new[] { "  " }, StringSplitOptions.None).Any(p => string.Equals(p, text, StringComparison.OrdinalIgnoreCase))).Tap
                 ?? _taps.LastOrDefault(t => t.Text.IndexOf(text, StringComparison.OrdinalIgnoreCase) >= 0).Tap;
             if (target == null)
             {

@@ -77,8 +77,8 @@ namespace Garnebex.View {
 
 		async void ViberTapped(object sender, System.EventArgs e) {
 			try {
-				// Viber gets the bound PhoneNumber with a 38 prefix, while Telegram and WhatsApp
-				// get the displayed mobile.Text.
+				// Viber and WhatsApp get the bound PhoneNumber with a 38 prefix, while Telegram
+				// gets the displayed mobile.Text.
 				await Launcher.OpenAsync($"viber://contact?number=38{viewModel.PhoneNumber}");
 			}
 			catch {
@@ -87,7 +87,7 @@ namespace Garnebex.View {
 
 		async void WhatsAppTapped(object sender, System.EventArgs e) {
 			try {
-				await Launcher.OpenAsync($"https://wa.me/{mobile.Text}");
+				await Launcher.OpenAsync($"https://wa.me/38{viewModel.PhoneNumber}");
 			}
 			catch {
 			}

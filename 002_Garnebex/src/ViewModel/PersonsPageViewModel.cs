@@ -132,10 +132,11 @@ namespace Garnebex.ViewModel
            
             // The stored copy is shown at once, before any server sync.
             var persons = _realm.All<Person>().OrderBy(p => p.Name).ToList();
-            resetPersons(persons);
+            _storedCopyShown = resetPersons(persons);
         }
 
         private CancellationTokenSource _resetPersonsCancelSource;
+        private Task _storedCopyShown;
 
 
         public async Task RefreshPersons()
@@ -148,6 +149,8 @@ namespace Garnebex.ViewModel
 
             using (new Busy(this))
             {
+                // The stored copy must be shown before LastSyncDate can say the list is unchanged.
+                await _storedCopyShown;
                 if (IsOffline)
                 {
                     var personsModels = _realm.All<Person>().OrderBy(p => p.Name).ToList();
@@ -468,6 +471,8 @@ namespace Garnebex.ViewModel
             Persons.Clear();
             FilteredPersons.Clear();
             Groups.Clear();
+            // Forgets the shown sync date too, so the next refresh does not take the list as unchanged.
+            LastSyncDate = DateTime.MinValue;
         }
 
         public bool CanCloseOffice()
