@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using Xamarin.Forms.Platform.Android;
 using Device;
 using Xunit;
@@ -49,7 +50,13 @@ namespace Garnebex.Tests
             {
                 Phone.Do("quit");
             }
-            UiThread.Send(() => typeof(Garnebex.Helpers.RealmHelper).GetField("_instance", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null));
+            // A new process starts with no subscriptions of the previous app's pages and no open Realm instance.
+            UiThread.Send(() =>
+            {
+                const BindingFlags statics = BindingFlags.NonPublic | BindingFlags.Static;
+                typeof(Xamarin.Forms.MessagingCenter).GetMethod("ClearSubscribers", statics).Invoke(null, null);
+                typeof(Garnebex.Helpers.RealmHelper).GetField("_instance", statics).SetValue(null, null);
+            });
             return Phone = Phone.Start(Address, tablet, online);
         }
 
