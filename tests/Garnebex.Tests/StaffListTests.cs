@@ -140,6 +140,19 @@ namespace Garnebex.Tests
         }
 
         [Fact]
+        public void ARefreshInProgressKeepsTheListBusyAndMakesAnotherReturnAtOnce()
+        {
+            var viewModel = StaffListTests.Page().ViewModel;
+            var (first, second, busy) = UiThread.Run(() => (viewModel.RefreshPersons(), viewModel.RefreshPersons(), viewModel.IsBusy));
+            Assert.True(busy);
+            Assert.False(first.IsCompleted);
+            Assert.True(second.IsCompleted);
+            _run.Phone.WaitIdle();
+            Assert.True(first.IsCompleted);
+            Assert.False(viewModel.IsBusy);
+        }
+
+        [Fact]
         public void StoreWriteIsAllOrNothingAndAPrimaryKeyIsReplacedOnlyWithUpdate()
         {
             var realm = RealmHelper.GetNewRealmInstance();
