@@ -8,10 +8,7 @@ namespace Acr.UserDialogs
     public enum InputType
     {
         Default,
-        Password,
-        Number,
-        Email,
-        Phone
+        Password
     }
 
     public class PromptResult

@@ -1,8 +1,6 @@
 // Stand-in for the Plugin.NetStandardStorage package: folders and files over System.IO.
 using System;
-using System.Collections.Generic;
 using System.IO;
-using System.Linq;
 using Plugin.NetStandardStorage.Abstractions.Interfaces;
 using Plugin.NetStandardStorage.Abstractions.Types;
 
@@ -21,22 +19,15 @@ namespace Plugin.NetStandardStorage.Abstractions.Interfaces
 {
     public interface IFile
     {
-        string Name { get; }
         string FullPath { get; }
         Stream Open(FileAccess access);
-        void Delete();
     }
 
     public interface IFolder
     {
-        string Name { get; }
         string FullPath { get; }
         IFolder CreateFolder(string name, CreationCollisionOption option);
         IFile CreateFile(string name, CreationCollisionOption option);
-        IFile GetFile(string name);
-        bool CheckFileExists(string name);
-        IList<IFile> GetFiles();
-        void Delete();
     }
 }
 
@@ -62,17 +53,11 @@ namespace Plugin.NetStandardStorage.Implementations
             FullPath = path;
         }
 
-        public string Name => Path.GetFileName(FullPath);
         public string FullPath { get; }
 
         public Stream Open(FileAccess access)
         {
             return new FileStream(FullPath, access == FileAccess.Read ? FileMode.Open : FileMode.OpenOrCreate, access);
-        }
-
-        public void Delete()
-        {
-            File.Delete(FullPath);
         }
     }
 
@@ -83,7 +68,6 @@ namespace Plugin.NetStandardStorage.Implementations
             FullPath = path;
         }
 
-        public string Name => Path.GetFileName(FullPath);
         public string FullPath { get; }
 
         public IFolder CreateFolder(string name, CreationCollisionOption option)
@@ -105,26 +89,6 @@ namespace Plugin.NetStandardStorage.Implementations
                 File.WriteAllBytes(path, new byte[0]);
             }
             return new StorageFile(path);
-        }
-
-        public IFile GetFile(string name)
-        {
-            return CheckFileExists(name) ? new StorageFile(Path.Combine(FullPath, name)) : null;
-        }
-
-        public bool CheckFileExists(string name)
-        {
-            return File.Exists(Path.Combine(FullPath, name));
-        }
-
-        public IList<IFile> GetFiles()
-        {
-            return Directory.GetFiles(FullPath).Select(f => (IFile)new StorageFile(f)).ToList();
-        }
-
-        public void Delete()
-        {
-            Directory.Delete(FullPath, true);
         }
 
         /// <summary>

@@ -8,7 +8,6 @@ namespace Plugin.SimpleLogger
     {
         void Info(string message);
         void Warning(string message);
-        void Error(string message);
     }
 
     public static class CrossSimpleLogger
@@ -21,7 +20,6 @@ namespace Plugin.SimpleLogger
 
             public void Info(string message) => Write("INFO", message);
             public void Warning(string message) => Write("WARN", message);
-            public void Error(string message) => Write("ERROR", message);
 
             void Write(string level, string message)
             {

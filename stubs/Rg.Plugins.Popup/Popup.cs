@@ -28,11 +28,8 @@ namespace Rg.Plugins.Popup.Services
     public interface IPopupNavigation
     {
         IReadOnlyList<PopupPage> PopupStack { get; }
-        event EventHandler Pushed;
-        event EventHandler Popped;
         Task PushAsync(PopupPage page, bool animate = true);
         Task PopAsync(bool animate = true);
-        Task RemovePageAsync(PopupPage page, bool animate = true);
     }
 
     public static class PopupNavigation
@@ -44,15 +41,12 @@ namespace Rg.Plugins.Popup.Services
             readonly List<PopupPage> _stack = new List<PopupPage>();
 
             public IReadOnlyList<PopupPage> PopupStack => _stack.ToList();
-            public event EventHandler Pushed;
-            public event EventHandler Popped;
 
             public Task PushAsync(PopupPage page, bool animate = true)
             {
                 _stack.Add(page);
                 page.Parent = Application.Current;
                 page.SendAppearing();
-                Pushed?.Invoke(page, EventArgs.Empty);
                 return Task.CompletedTask;
             }
 
@@ -62,17 +56,10 @@ namespace Rg.Plugins.Popup.Services
                 {
                     throw new InvalidOperationException("No popup is open");
                 }
-                return RemovePageAsync(_stack[_stack.Count - 1], animate);
-            }
-
-            public Task RemovePageAsync(PopupPage page, bool animate = true)
-            {
-                if (_stack.Remove(page))
-                {
-                    page.SendDisappearing();
-                    page.Parent = null;
-                    Popped?.Invoke(page, EventArgs.Empty);
-                }
+                var page = _stack[_stack.Count - 1];
+                _stack.Remove(page);
+                page.SendDisappearing();
+                page.Parent = null;
                 return Task.CompletedTask;
             }
         }
@@ -83,11 +70,6 @@ namespace Rg.Plugins.Popup.Extensions
 {
     public static class NavigationExtension
     {
-        public static Task PushPopupAsync(this INavigation navigation, PopupPage page, bool animate = true)
-        {
-            return PopupNavigation.Instance.PushAsync(page, animate);
-        }
-
         public static Task PopPopupAsync(this INavigation navigation, bool animate = true)
         {
             return PopupNavigation.Instance.PopAsync(animate);

@@ -14,8 +14,6 @@ namespace Xamarin.Essentials
         /// </summary>
         public static Action<Uri> Handler { get; set; }
 
-        public static Task<bool> CanOpenAsync(string uri) => Task.FromResult(Handler != null);
-
         public static Task OpenAsync(string uri) => OpenAsync(new Uri(uri));
 
         public static Task OpenAsync(Uri uri)

@@ -13,21 +13,11 @@ namespace Xamarin.Essentials
 
         public static string Get(string key, string defaultValue) => _file.Get(key, defaultValue);
         public static bool Get(string key, bool defaultValue) => _file.Get(key, defaultValue);
-        public static int Get(string key, int defaultValue) => _file.Get(key, defaultValue);
-        public static long Get(string key, long defaultValue) => _file.Get(key, defaultValue);
-        public static double Get(string key, double defaultValue) => _file.Get(key, defaultValue);
-        public static DateTime Get(string key, DateTime defaultValue) => _file.Get(key, defaultValue);
 
         public static void Set(string key, string value) => _file.Set(key, value);
         public static void Set(string key, bool value) => _file.Set(key, value);
-        public static void Set(string key, int value) => _file.Set(key, value);
-        public static void Set(string key, long value) => _file.Set(key, value);
-        public static void Set(string key, double value) => _file.Set(key, value);
-        public static void Set(string key, DateTime value) => _file.Set(key, value);
 
-        public static bool ContainsKey(string key) => _file.Contains(key);
         public static void Remove(string key) => _file.Remove(key);
-        public static void Clear() => _file.Clear();
     }
 
     /// <summary>
@@ -46,7 +36,6 @@ namespace Xamarin.Essentials
         }
 
         public static bool Remove(string key) => _file.Remove(key);
-        public static void RemoveAll() => _file.Clear();
     }
 
     /// <summary>
@@ -81,14 +70,6 @@ namespace Xamarin.Essentials
             }
         }
 
-        public bool Contains(string key)
-        {
-            lock (_lock)
-            {
-                return Load().ContainsKey(key);
-            }
-        }
-
         public bool Remove(string key)
         {
             lock (_lock)
@@ -96,15 +77,6 @@ namespace Xamarin.Essentials
                 var removed = Load().Remove(key);
                 Save();
                 return removed;
-            }
-        }
-
-        public void Clear()
-        {
-            lock (_lock)
-            {
-                Load().Clear();
-                Save();
             }
         }
 
