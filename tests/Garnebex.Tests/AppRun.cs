@@ -29,6 +29,7 @@ namespace Garnebex.Tests
                 File.Copy(file, target);
             }
             Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(_folder, "app"));
+            StaffFile = Path.Combine(data, "staff.json");
             Server = new WebService.Server(data);
             Server.Output += line => { lock (Output) Output.Add(line); };
             Address = Server.Start(0);
@@ -37,6 +38,11 @@ namespace Garnebex.Tests
 
         public WebService.Server Server { get; }
         public string Address { get; }
+
+        /// <summary>
+        /// The server's staff data; its last write time is the list's LASTSYNC.
+        /// </summary>
+        public string StaffFile { get; }
         public List<string> Output { get; } = new List<string>();
         public Phone Phone { get; private set; }
         public string Screen => Phone.Screen();

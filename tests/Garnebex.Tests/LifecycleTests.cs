@@ -19,10 +19,9 @@ namespace Garnebex.Tests
         /// <summary>
         /// Edits the server's staff file; its write time, moved on by the minutes, is the new LASTSYNC.
         /// </summary>
-        static void EditStaff(string from, string to, int minutes)
+        static void EditStaff(AppRun run, string from, string to, int minutes)
         {
-            // AppRun keeps the server's data folder "ws" beside the app's data folder (XDG_DATA_HOME).
-            var path = Path.Combine(Environment.GetEnvironmentVariable("XDG_DATA_HOME"), "..", "ws", "staff.json");
+            var path = run.StaffFile;
             File.WriteAllText(path, File.ReadAllText(path).Replace(from, to));
             File.SetLastWriteTimeUtc(path, DateTime.UtcNow.AddMinutes(minutes));
         }
@@ -45,12 +44,12 @@ namespace Garnebex.Tests
         {
             using var run = new AppRun();
             run.SignIn(remember: true);
-            EditStaff("Кабинет Б12", "Кабинет Б20", 1);
+            EditStaff(run, "Кабинет Б12", "Кабинет Б20", 1);
             run.Restart();
             Assert.Contains("Кабинет Б20", run.Screen);
             Assert.True(CoreSettings.IsAutenticated);
 
-            EditStaff("Б20", "Б21", 2);
+            EditStaff(run, "Б20", "Б21", 2);
             Assert.Contains("Кабинет Б20", run.Do("sleep", "resume"));
             run.Do("sleep");
             // App keeps its sleep time private and reads the clock itself: the test moves that time six minutes back.
@@ -58,7 +57,7 @@ namespace Garnebex.Tests
             Assert.Contains("Кабинет Б21", run.Do("resume"));
 
             Assert.Contains(NoConnection, run.Do("offline"));
-            EditStaff("Б21", "Б22", 3);
+            EditStaff(run, "Б21", "Б22", 3);
             var screen = run.Do("online");
             Assert.DoesNotContain(NoConnection, screen);
             Assert.Contains("Кабинет Б22", screen);

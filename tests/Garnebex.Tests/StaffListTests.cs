@@ -29,7 +29,7 @@ namespace Garnebex.Tests
         public void G6_ListShowsItsTimeKeepsItWhenUnchangedReplacesItWhenChangedAndShowsTheStoredCopyOffline()
         {
             using var run = new AppRun();
-            var staff = Path.Combine(Environment.GetEnvironmentVariable("XDG_DATA_HOME"), "..", "ws", "staff.json");
+            var staff = run.StaffFile;
             File.SetLastWriteTimeUtc(staff, new DateTime(2025, 3, 14, 10, 30, 0, DateTimeKind.Utc));
             var screen = run.SignIn(remember: true);
             Assert.Contains(AsOf(new DateTime(2025, 3, 14, 10, 30, 0, DateTimeKind.Utc)), screen);
