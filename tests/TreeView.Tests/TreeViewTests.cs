@@ -119,6 +119,26 @@ namespace TreeView.Tests
             Assert.True(TreeViewCollectionHelper.SetValue(data, "Name", "Desk A"));
             Assert.Equal("Desk A", TreeViewCollectionHelper.GetValue(data, "Name"));
             Assert.Null(TreeViewCollectionHelper.GetValue(data, "Missing"));
+            var bag = new Bag();
+            Assert.True(TreeViewCollectionHelper.SetValue(bag, "Colour", "red"));
+            Assert.Equal("red", TreeViewCollectionHelper.GetValue(bag, "Colour"));
+            Assert.Null(TreeViewCollectionHelper.GetValue(bag, "Missing"));
+        }
+
+        private class Bag : DynamicObject
+        {
+            private readonly Dictionary<string, object> values = new Dictionary<string, object>();
+
+            public override bool TryGetMember(GetMemberBinder binder, out object result)
+            {
+                return values.TryGetValue(binder.Name, out result);
+            }
+
+            public override bool TrySetMember(SetMemberBinder binder, object value)
+            {
+                values[binder.Name] = value;
+                return true;
+            }
         }
 
         [Fact] // T6

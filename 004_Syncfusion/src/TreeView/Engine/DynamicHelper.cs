@@ -54,7 +54,7 @@ namespace Syncfusion.TreeView.Engine
 
             public override DynamicMetaObject FallbackGetMember(DynamicMetaObject target, DynamicMetaObject errorSuggestion)
             {
-                return Fail(target);
+                return errorSuggestion ?? Fail(target);
             }
         }
 
@@ -67,7 +67,7 @@ namespace Syncfusion.TreeView.Engine
 
             public override DynamicMetaObject FallbackSetMember(DynamicMetaObject target, DynamicMetaObject value, DynamicMetaObject errorSuggestion)
             {
-                return Fail(target);
+                return errorSuggestion ?? Fail(target);
             }
         }
     }
