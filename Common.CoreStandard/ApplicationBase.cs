@@ -60,7 +60,7 @@ namespace Common.CoreStandard
         /// <summary>
         /// A notification the user opened while not signed in; shown by ProcessPendingPayload.
         /// </summary>
-        public NotificationPayload PendingPayload { get; private set; }
+        NotificationPayload _pendingPayload;
 
         /// <summary>
         /// Runs first in the constructor. A new run starts signed out (it signs in again quietly).
@@ -110,14 +110,14 @@ namespace Common.CoreStandard
             }
             else
             {
-                PendingPayload = payload;
+                _pendingPayload = payload;
             }
         }
 
         public void ProcessPendingPayload()
         {
-            var payload = PendingPayload;
-            PendingPayload = null;
+            var payload = _pendingPayload;
+            _pendingPayload = null;
             if (payload != null)
             {
                 showPayload(payload);

@@ -5,25 +5,20 @@ using Xamarin.Forms;
 namespace Common.CoreStandard.Converters
 {
     /// <summary>
-    /// A DateTime or DateTimeOffset as short local date and time text ("g" of the culture); UTC
-    /// values are turned to local time, other DateTimes are taken as local already.
+    /// A DateTime as short local date and time text ("g" of the culture); UTC values are turned
+    /// to local time, others are taken as local already.
     /// </summary>
     public class DateToStringShort : IValueConverter
     {
         public object Convert(object value, Type targetType, object parameter, CultureInfo culture)
         {
-            DateTime date;
-            if (value is DateTimeOffset offset)
-            {
-                date = offset.LocalDateTime;
-            }
-            else if (value is DateTime dateTime)
-            {
-                date = dateTime.Kind == DateTimeKind.Utc ? dateTime.ToLocalTime() : dateTime;
-            }
-            else
+            if (!(value is DateTime date))
             {
                 return string.Empty;
+            }
+            if (date.Kind == DateTimeKind.Utc)
+            {
+                date = date.ToLocalTime();
             }
             return date.ToString("g", culture ?? CultureInfo.CurrentCulture);
         }

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Net.Http;
 using System.Threading.Tasks;
-using Acr.UserDialogs;
 using Plugin.SimpleLogger;
 
 namespace Common.CoreStandard.Helpers
@@ -28,8 +27,6 @@ namespace Common.CoreStandard.Helpers
             {
                 return null;
             }
-            IProgressDialog loading = showLoading ? UserDialogs.Instance.Loading("Loading") : null;
-            loading?.Show();
             try
             {
                 using (var request = new HttpRequestMessage(HttpMethod.Get, url))
@@ -61,10 +58,6 @@ namespace Common.CoreStandard.Helpers
                     CrossSimpleLogger.Current.Warning($"Download {url} failed: {e.Message}");
                 }
                 return null;
-            }
-            finally
-            {
-                loading?.Hide();
             }
         }
     }

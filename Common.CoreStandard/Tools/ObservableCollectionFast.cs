@@ -38,17 +38,12 @@ namespace Common.CoreStandard.Tools
         }
 
         /// <summary>
-        /// Puts the items before the current ones, in their given order, or reversed when reverse
-        /// is true (as if each were inserted at the top in turn).
+        /// Puts the items before the current ones, in their given order.
         /// </summary>
         public void AddRangeTop(IEnumerable<T> items, bool reverse)
         {
             CheckReentrancy();
             var newItems = items.ToList();
-            if (reverse)
-            {
-                newItems.Reverse();
-            }
             for (int i = 0; i < newItems.Count; i++)
             {
                 Items.Insert(i, newItems[i]);

@@ -21,10 +21,6 @@ namespace Common.CoreStandard.View
             logo.SetBinding(Image.SourceProperty, nameof(AuthenticationViewModel.LogoImage));
             var layout = new StackLayout { Padding = new Thickness(20), Spacing = 10, Children = { logo } };
 
-            if (app?.AllowToChangeUrl == true)
-            {
-                layout.Children.Add(entry("Server address", nameof(AuthenticationViewModel.ServiceUrl), Keyboard.Url));
-            }
             if (app?.AllowEmailAuth != false)
             {
                 layout.Children.Add(entry("Login or e-mail", nameof(AuthenticationViewModel.Login), Keyboard.Email));

@@ -44,8 +44,6 @@ namespace Common.CoreStandard.ViewModel
 
         public bool HasError => !string.IsNullOrEmpty(_errorText);
 
-        public string ServiceUrl { get => Settings.ServiceUrl; set => Settings.ServiceUrl = value; }
-
         public Task SignIn() => run(() => LoginHelper.Login(Login, Password, RememberMe));
 
         public Task SignInExternal(string provider) => run(() => LoginHelper.LoginExternal(provider, RememberMe));

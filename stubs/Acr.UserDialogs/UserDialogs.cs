@@ -34,7 +34,6 @@ namespace Acr.UserDialogs
         IDisposable Toast(string title, TimeSpan? dismissTimer = null);
         Task<PromptResult> PromptAsync(string message, string title = null, string okText = null, string cancelText = null, string placeholder = "", InputType inputType = InputType.Default, CancellationToken? cancelToken = null);
         Task<bool> ConfirmAsync(string message, string title = null, string okText = null, string cancelText = null, CancellationToken? cancelToken = null);
-        IProgressDialog Loading(string title = null);
     }
 
     public static class UserDialogs
@@ -50,7 +49,7 @@ namespace Acr.UserDialogs
         public IDisposable Toast(string title, TimeSpan? dismissTimer = null)
         {
             Console.WriteLine("Toast: " + title);
-            return new Progress(null);
+            return null;
         }
 
         public Task<PromptResult> PromptAsync(string message, string title = null, string okText = null, string cancelText = null, string placeholder = "", InputType inputType = InputType.Default, CancellationToken? cancelToken = null)
@@ -64,38 +63,6 @@ namespace Acr.UserDialogs
         {
             Console.WriteLine($"Confirm: {message} ({okText ?? "OK"}/{cancelText ?? "Cancel"})");
             return Task.FromResult(!string.IsNullOrEmpty(Console.ReadLine()));
-        }
-
-        public IProgressDialog Loading(string title = null)
-        {
-            return new Progress(title);
-        }
-
-        class Progress : IProgressDialog
-        {
-            readonly string _title;
-
-            public Progress(string title)
-            {
-                _title = title;
-            }
-
-            public void Show()
-            {
-                if (_title != null)
-                {
-                    Console.WriteLine("Loading: " + _title);
-                }
-            }
-
-            public void Hide()
-            {
-            }
-
-            public void Dispose()
-            {
-                Hide();
-            }
         }
     }
 }

@@ -10,8 +10,6 @@ namespace Android.App
 {
     public class Activity : Context
     {
-        int _themeResId;
-
         public Intent Intent { get; set; }
 
         public Window Window { get; } = new Window();
@@ -20,7 +18,6 @@ namespace Android.App
 
         public void SetTheme(int resId)
         {
-            _themeResId = resId;
         }
 
         public void Finish()

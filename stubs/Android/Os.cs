@@ -68,20 +68,17 @@ namespace Android.Net
 
 namespace Android.Views
 {
+    /// <summary>
+    /// The stand-in draws no window, so its colours and background are not kept.
+    /// </summary>
     public class Window
     {
-        public Graphics.Color StatusBarColor { get; private set; }
-
-        public int BackgroundDrawableResource { get; private set; }
-
         public void SetStatusBarColor(Graphics.Color color)
         {
-            StatusBarColor = color;
         }
 
         public void SetBackgroundDrawableResource(int resId)
         {
-            BackgroundDrawableResource = resId;
         }
     }
 }

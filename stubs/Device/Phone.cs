@@ -277,7 +277,6 @@ namespace Device
                 lines.Add($"Notification ({notification.Parameters.Title}{(notification.Parameters.Vibrate ? ", vibrate" : "")}{(notification.Parameters.MakeLight ? ", light" : "")}) {text}");
                 _taps.Add((text, () => MainApplication.OpenNotification(notification)));
             }
-            lines.AddRange(Dialogs.Loaders.Select(t => "Loading: " + t));
             lock (_events)
             {
                 lines.AddRange(_events);

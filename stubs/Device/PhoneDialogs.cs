@@ -1,6 +1,5 @@
 // Stand-in for the phone's dialogs behind Acr.UserDialogs: toasts and dialogs as screen lines, answered by the next typed line.
 using System;
-using System.Collections.Generic;
 using System.Threading;
 using System.Threading.Tasks;
 using Acr.UserDialogs;
@@ -23,11 +22,6 @@ namespace Device
         public string Open { get; private set; }
 
         /// <summary>
-        /// The titles of the loading indicators on screen.
-        /// </summary>
-        public List<string> Loaders { get; } = new List<string>();
-
-        /// <summary>
         /// Answers the open dialog with the typed line; false when none is open.
         /// </summary>
         public bool Answer(string line)
@@ -42,7 +36,7 @@ namespace Device
         public IDisposable Toast(string title, TimeSpan? dismissTimer = null)
         {
             _event("Toast: " + title);
-            return new Loader(null, null);
+            return null;
         }
 
         public Task<PromptResult> PromptAsync(string message, string title = null, string okText = null, string cancelText = null, string placeholder = "", InputType inputType = InputType.Default, CancellationToken? cancelToken = null)
@@ -62,35 +56,10 @@ namespace Device
             return done.Task;
         }
 
-        public IProgressDialog Loading(string title = null)
-        {
-            var loader = new Loader(Loaders, title ?? "");
-            loader.Show();
-            return loader;
-        }
-
         void Show(string line, Action<string> answer)
         {
             Open = line.Replace(":  ", ": ");
             _answer = answer;
-        }
-
-        class Loader : IProgressDialog
-        {
-            readonly List<string> _shown;
-            readonly string _title;
-
-            public Loader(List<string> shown, string title)
-            {
-                _shown = shown;
-                _title = title;
-            }
-
-            public void Show() => _shown?.Add(_title);
-
-            public void Hide() => _shown?.Remove(_title);
-
-            public void Dispose() => Hide();
         }
     }
 }

@@ -1,5 +1,4 @@
 // Stand-in for the Plugin.NetStandardStorage package: folders and files over System.IO.
-using System;
 using System.IO;
 using Plugin.NetStandardStorage.Abstractions.Interfaces;
 using Plugin.NetStandardStorage.Abstractions.Types;
@@ -8,9 +7,7 @@ namespace Plugin.NetStandardStorage.Abstractions.Types
 {
     public enum CreationCollisionOption
     {
-        GenerateUniqueName,
         ReplaceExisting,
-        FailIfExists,
         OpenIfExists
     }
 }
@@ -72,7 +69,7 @@ namespace Plugin.NetStandardStorage.Implementations
 
         public IFolder CreateFolder(string name, CreationCollisionOption option)
         {
-            var path = Resolve(name, option, Directory.Exists);
+            var path = Path.Combine(FullPath, name);
             if (option == CreationCollisionOption.ReplaceExisting && Directory.Exists(path))
             {
                 Directory.Delete(path, true);
@@ -83,29 +80,12 @@ namespace Plugin.NetStandardStorage.Implementations
 
         public IFile CreateFile(string name, CreationCollisionOption option)
         {
-            var path = Resolve(name, option, File.Exists);
+            var path = Path.Combine(FullPath, name);
             if (option != CreationCollisionOption.OpenIfExists || !File.Exists(path))
             {
                 File.WriteAllBytes(path, new byte[0]);
             }
             return new StorageFile(path);
-        }
-
-        /// <summary>
-        /// The path the new item takes: FailIfExists throws on an existing one, GenerateUniqueName numbers it.
-        /// </summary>
-        string Resolve(string name, CreationCollisionOption option, Func<string, bool> exists)
-        {
-            var path = Path.Combine(FullPath, name);
-            if (exists(path) && option == CreationCollisionOption.FailIfExists)
-            {
-                throw new IOException($"'{path}' already exists");
-            }
-            for (var i = 2; exists(path) && option == CreationCollisionOption.GenerateUniqueName; i++)
-            {
-                path = Path.Combine(FullPath, $"{Path.GetFileNameWithoutExtension(name)} ({i}){Path.GetExtension(name)}");
-            }
-            return path;
         }
     }
 }

@@ -349,8 +349,6 @@ namespace EUSign.Tests
                 Said.Add(message);
                 return Task.FromResult(Answers.Dequeue() != null);
             }
-
-            public IProgressDialog Loading(string title = null) => null;
         }
     }
 }

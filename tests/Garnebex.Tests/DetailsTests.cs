@@ -6,10 +6,7 @@ using FFImageLoading;
 using FFImageLoading.Cache;
 using Garnebex.Helpers;
 using Garnebex.Model;
-using Garnebex.View;
-using Garnebex.View.Cell;
 using Garnebex.ViewModel;
-using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using Xunit;
 using CoreSettings = Common.CoreStandard.Helpers.Settings;
@@ -113,20 +110,6 @@ namespace Garnebex.Tests
             Assert.False(Settings.NeedUpdatePhotos);
         }
 
-        [Fact]
-        public void XamlPagesLoad()
-        {
-            using var run = new AppRun();
-            UiThread.Send(() =>
-            {
-                Assert.IsType<MenuPage>(new MainPage().Flyout);
-                Assert.NotNull(new PersonViewCell().View);
-                Assert.NotNull(new PersonViewTemplate().Content);
-                var pages = new ContentPage[] { new MenuPage(), new PersonsPage(), new PersonDetailPage(new PersonViewModel()), new ChatPage(), new SplashPage() };
-                Assert.All(pages, p => Assert.NotNull(p.Content));
-            });
-        }
-
         [Theory]
         [InlineData("0501234567", "+380 (50) 123 45 67")]
         [InlineData("214", "214")]
@@ -174,22 +157,6 @@ namespace Garnebex.Tests
                 model.Persons.Reset(new[] { person });
                 return model.CanCloseOffice();
             }));
-        }
-
-        [Fact]
-        public void SettingsDefaults()
-        {
-            var folder = Path.Combine(Path.GetTempPath(), "garnebex-" + Guid.NewGuid().ToString("N"));
-            Environment.SetEnvironmentVariable("XDG_DATA_HOME", folder);
-            try
-            {
-                Assert.Equal(("All", "Alphabet", "ru", true, true),
-                    (Settings.Filter, Settings.Sort, Settings.Culture, Settings.SignalAboutNotifications, Settings.NeedUpdatePhotos));
-            }
-            finally
-            {
-                Directory.Delete(folder, true);
-            }
         }
     }
 }

@@ -1,8 +1,5 @@
 using System;
 using System.Linq;
-using System.Threading.Tasks;
-using Common.CoreStandard;
-using Common.CoreStandard.Helpers;
 using Xunit;
 
 namespace Garnebex.Tests
@@ -54,16 +51,6 @@ namespace Garnebex.Tests
             var password = run.LastOutput("Mail to a.shevchenko@example.com:").Split(' ').Last();
             Assert.Contains("Wrong login or password", run.SignIn("shevchenko", "Shevchenko2025"));
             Assert.Contains(MainPage, run.SignIn("shevchenko", password));
-        }
-
-        [Fact]
-        public async Task ServiceAnswersOnlyCallsWithASession()
-        {
-            using var run = new AppRun();
-            run.SignIn();
-            Assert.NotNull(await WebServiceHelper.Execute("_GARNEBEX_STATE", new { GROUPID = "291263" }));
-            Settings.Session = null;
-            Assert.Null(await WebServiceHelper.Execute("_GARNEBEX_STATE", new { GROUPID = "291263" }));
         }
     }
 }

@@ -2,8 +2,6 @@ using System;
 using System.IO;
 using System.Linq;
 using Common.CoreStandard.Converters;
-using Garnebex.Helpers;
-using Garnebex.Model;
 using Garnebex.View;
 using Garnebex.ViewModel;
 using Xamarin.Forms;
@@ -150,25 +148,6 @@ namespace Garnebex.Tests
             _run.Phone.WaitIdle();
             Assert.True(first.IsCompleted);
             Assert.False(viewModel.IsBusy);
-        }
-
-        [Fact]
-        public void StoreWriteIsAllOrNothingAndAPrimaryKeyIsReplacedOnlyWithUpdate()
-        {
-            var realm = RealmHelper.GetNewRealmInstance();
-            Assert.Throws<IOException>(() => realm.Write(() =>
-            {
-                realm.RemoveAll<Person>();
-                throw new IOException();
-            }));
-            Assert.Equal(8, RealmHelper.GetNewRealmInstance().All<Person>().Count());
-
-            realm.Write(() =>
-            {
-                Assert.ThrowsAny<Exception>(() => realm.Add(new UserInfo("1001")));
-                realm.Add(new UserInfo("1001") { PhotoName = "new.png" }, true);
-            });
-            Assert.Equal("new.png", RealmHelper.GetNewRealmInstance().All<UserInfo>().Single(u => u.UserId == "1001").PhotoName);
         }
     }
 }

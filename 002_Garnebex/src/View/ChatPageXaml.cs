@@ -1,6 +1,7 @@
 using Xamarin.Forms;
 using Garnebex.View;
 using Common.CoreStandard.View;
+using Realms;
 using Common.CoreStandard.Helpers;
 using Common.CoreStandard.ViewModel;
 using Xamarin.Forms.Xaml;

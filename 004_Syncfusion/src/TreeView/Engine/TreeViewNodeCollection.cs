@@ -11,11 +11,11 @@ namespace Syncfusion.TreeView.Engine
     [Preserve(AllMembers = true)]
     public class TreeViewNodeCollection : ObservableCollection<TreeViewNode>, IDisposable
     {
-        private readonly TreeViewNode _owner;
+        private readonly TreeViewNode owner;
 
         public TreeViewNodeCollection(TreeViewNode owner)
         {
-            _owner = owner;
+            this.owner = owner;
         }
 
         public void Dispose()
@@ -64,15 +64,15 @@ namespace Syncfusion.TreeView.Engine
         protected override void OnCollectionChanged(NotifyCollectionChangedEventArgs e)
         {
             base.OnCollectionChanged(e);
-            _owner?.NotifyCollectionChangedToRootNode(_owner, this.Count, e);
+            owner?.NotifyCollectionChangedToRootNode(owner, this.Count, e);
         }
 
         private void Attach(TreeViewNode node)
         {
-            node.ParentNode = _owner;
+            node.ParentNode = owner;
             node.SubscribeContentPropertyChange();
             StoreLevels(node);
-            _owner?.SetDirtyOnExpandOrCollapse();
+            owner?.SetDirtyOnExpandOrCollapse();
         }
 
         private void Detach(TreeViewNode node)
@@ -80,7 +80,7 @@ namespace Syncfusion.TreeView.Engine
             node.UnSubscribeContentPropertyChange();
             node.ParentNode = null;
             StoreLevels(node);
-            _owner?.SetDirtyOnExpandOrCollapse();
+            owner?.SetDirtyOnExpandOrCollapse();
         }
 
         /// <summary>
