@@ -23,6 +23,12 @@ namespace Common.CoreStandard.WebService
         class Credentials
         {
             public string Login, Password, Provider, Token;
+
+            /// <summary>
+            /// The sign-in call these credentials make, and its arguments.
+            /// </summary>
+            public string Method() => Token != null ? "LOGINEXTERNAL" : "LOGIN";
+            public object Args() => Token != null ? (object)new { PROVIDER = Provider, TOKEN = Token } : new { LOGIN = Login, PASSWORD = Password };
         }
 
         public static Task<string> Login(string login, string password, bool rememberMe)
@@ -31,8 +37,8 @@ namespace Common.CoreStandard.WebService
             {
                 return Task.FromResult("Enter the login and the password");
             }
-            login = login.Trim();
-            return signIn("LOGIN", new { LOGIN = login, PASSWORD = password }, rememberMe, new Credentials { Login = login, Password = password }, false);
+            var credentials = new Credentials { Login = login.Trim(), Password = password };
+            return signIn(credentials.Method(), credentials.Args(), rememberMe, credentials, false);
         }
 
         /// <summary>
@@ -83,7 +89,8 @@ namespace Common.CoreStandard.WebService
             {
                 return "Sign-in cancelled";
             }
-            return await signIn("LOGINEXTERNAL", new { PROVIDER = provider, TOKEN = token }, rememberMe, new Credentials { Provider = provider, Token = token }, false);
+            var credentials = new Credentials { Provider = provider, Token = token };
+            return await signIn(credentials.Method(), credentials.Args(), rememberMe, credentials, false);
         }
 
         /// <summary>
@@ -137,8 +144,7 @@ namespace Common.CoreStandard.WebService
             var c = readCredentials();
             if (c != null)
             {
-                await signIn(c.Token != null ? "LOGINEXTERNAL" : "LOGIN",
-                    c.Token != null ? (object)new { PROVIDER = c.Provider, TOKEN = c.Token } : new { LOGIN = c.Login, PASSWORD = c.Password }, true, c, true);
+                await signIn(c.Method(), c.Args(), true, c, true);
             }
             else if (!string.IsNullOrEmpty(Settings.Session) && !string.IsNullOrEmpty(Settings.UserId))
             {
