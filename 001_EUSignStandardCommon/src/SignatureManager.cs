@@ -451,9 +451,9 @@ namespace EUSignStandardCommon
                         return result;
                     }
                     key.Password = passwordResult.Password;
-                    // Here the password is always saved once it is accepted, whatever the user
-                    // chose in the remember switch.
-                    remember = true;
+                    // The password is saved once it is accepted, and only if the user chose to
+                    // remember it.
+                    remember = passwordResult.Remember;
                 }
                 try
                 {
@@ -532,8 +532,10 @@ namespace EUSignStandardCommon
                         // so files already on disk are not overwritten.
                         if (existingFile == null)
                         {
-                            var stream = assembly.GetManifestResourceStream(fileName);
-                            await createFile(resultFileName, stream, destinationFolder);
+                            using (var stream = assembly.GetManifestResourceStream(fileName))
+                            {
+                                await createFile(resultFileName, stream, destinationFolder);
+                            }
                         }
                     }
                 }

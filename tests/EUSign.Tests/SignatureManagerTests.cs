@@ -249,17 +249,22 @@ namespace EUSign.Tests
         }
 
         [Fact] // E8
-        public async Task KeyInfoNamesTheCentreAndSavesThePasswordOnceAccepted()
+        public async Task KeyInfoNamesTheCentreAndSavesThePasswordOnlyWhenAcceptedAndRemembered()
         {
             await save(null);
             _dialogs.Answers.Enqueue("wrong");
-            _dialogs.Answers.Enqueue(Secret);
             Assert.False((await SignatureManager.GetPrivateKeyInfo(null, User, Server, SignatureManager.GetKCCs())).Success);
             Assert.Equal("", storedPassword());
-            var result = await SignatureManager.GetPrivateKeyInfo(null, User, Server, SignatureManager.GetKCCs());
-            Assert.Contains("CN=Olena Kovalenko", result.PrivateKeyInfo);
-            Assert.Contains($"Certification centre: {TestKey.CentreName} (127.0.0.1)", result.PrivateKeyInfo);
-            Assert.Equal(Secret, storedPassword());
+            EUSettings.UsePopupPage = true;
+            foreach (var remember in new[] { false, true })
+            {
+                var reading = SignatureManager.GetPrivateKeyInfo(null, User, Server, SignatureManager.GetKCCs());
+                await answerPopup(Secret, remember);
+                var result = await reading;
+                Assert.Contains("CN=Olena Kovalenko", result.PrivateKeyInfo);
+                Assert.Contains($"Certification centre: {TestKey.CentreName} (127.0.0.1)", result.PrivateKeyInfo);
+                Assert.Equal(remember ? Secret : "", storedPassword());
+            }
         }
 
         [Fact] // E9; HardwareKeysChanged fires once per plugged key, however often InitUsb was called
@@ -283,7 +288,8 @@ namespace EUSign.Tests
         {
             await save(null);
             EUSettings.UsePopupPage = true;
-            var leaves = new Action<PasswordPopupPage>[] { page => page.SendBackButtonPressed(), page => page.SendBackgroundClick(),
+            // As the popup library does with a back press: the popup is asked first, and popped only if it does not take the press.
+            var leaves = new Action<PasswordPopupPage>[] { page => { if (!page.SendBackButtonPressed()) PopupNavigation.Instance.PopAsync(); }, page => page.SendBackgroundClick(),
                 page => page.onOkTapped(page, EventArgs.Empty) };
             foreach (var leave in leaves)
             {

@@ -29,9 +29,9 @@ namespace EUSignStandardCommon.View
         protected override bool OnBackButtonPressed()
         {
             onPasswordSet();
-            // Dismissing with the back button counts as cancel: the listener gets IsSet false
-            // before the default back handling runs.
-            return base.OnBackButtonPressed();
+            // Dismissing with the back button counts as cancel: the listener gets IsSet false.
+            // onPasswordSet has popped the popup, so the press is taken here and not handled again.
+            return true;
         }
 
         public void onOkTapped(object sender, EventArgs e)
