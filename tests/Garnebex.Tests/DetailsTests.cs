@@ -4,9 +4,12 @@ using System.IO;
 using System.Linq;
 using FFImageLoading;
 using FFImageLoading.Cache;
+using FFImageLoading.Forms;
 using Garnebex.Helpers;
 using Garnebex.Model;
+using Garnebex.View;
 using Garnebex.ViewModel;
+using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using Xunit;
 using CoreSettings = Common.CoreStandard.Helpers.Settings;
@@ -56,6 +59,13 @@ namespace Garnebex.Tests
             var menu = run.Do("back", "menu");
             Assert.Contains($"({Content(run)}petrenko.png)", menu);
             Assert.Contains("(ic_empty.png)  В офисе", menu);
+            var built = UiThread.Run(() =>
+            {
+                var page = new MenuPage(new MenuViewModel());
+                page.SendAppearing();
+                return page.FindByName<CachedImage>("photo").Source;
+            });
+            Assert.Equal($"{Content(run)}petrenko.png", ((UriImageSource)built).Uri.ToString());
         }
 
         [Fact]

@@ -63,6 +63,8 @@ namespace Garnebex.Tests
         public void G8_EachMenuFilterShowsItsPeopleMovesTheCheckAndIsKeptAfterRestart()
         {
             using var run = new AppRun();
+            // People with no key may come with no key attribute at all.
+            File.WriteAllText(run.StaffFile, File.ReadAllText(run.StaffFile).Replace("\"HASKEY\": \"-\", ", ""));
             run.SignIn(remember: true);
             Assert.Equal("Коваленко, Мельник, Петренко, Ткаченко, Шевченко", Rows(run.Do("menu", "tap В офисе")));
             Assert.Equal("Коваленко, Петренко", Rows(run.Do("menu", "tap В офисе с ключами")));

@@ -29,6 +29,8 @@ namespace Garnebex.View
         public MenuPage(MenuViewModel contactViewModel) : base(contactViewModel)
         {
             InitializeComponent();
+
+            _realm = RealmHelper.GetRealmInstance();
         }
 
         protected override void OnLoaded()

@@ -46,13 +46,15 @@ namespace Garnebex.View
             var app = (App)ApplicationBase.Current;
             // Covers a login that finishes after the page is built; the check below covers one
             // that already finished.
-            app.AuthenticationCompleted += (sender, args) => 	onAutenticated();
+            app.AuthenticationCompleted += onAuthenticationCompleted;
              
             if(Common.CoreStandard.Helpers.Settings.IsAutenticated && ApplicationBase.IsNetworkReachable)
             {
                 onAutenticated();
             }
         }
+
+        void onAuthenticationCompleted(object sender, EventArgs args) => onAutenticated();
 
         void onAutenticated()
         {
@@ -98,6 +100,7 @@ namespace Garnebex.View
         {
             MessagingCenter.Unsubscribe<ApplicationBase>(this, "OnResumeApplicationAction");
             MessagingCenter.Unsubscribe<ApplicationBase, Boolean>(this, "NetworkReachableChanged");
+            ((App)ApplicationBase.Current).AuthenticationCompleted -= onAuthenticationCompleted;
         }
 
         public async void ChangeFilter(PersonsPageViewModel.FilterItem filterItem)

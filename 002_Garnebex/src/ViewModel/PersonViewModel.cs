@@ -186,7 +186,7 @@ namespace Garnebex.ViewModel
             {
                 SetPropertyChanged(ref _keyAttribute, value);
                 // Only the exact string "+" marks a key holder.
-                HasKey = _keyAttribute.Equals("+");
+                HasKey = _keyAttribute == "+";
                 KeyImage = HasKey ? "ic_key.png" : "ic_empty.png";
                 // Key holders get a wider column to fit the key icon.
                 KeyDetailsWidth = new GridLength(HasKey ? 25 : 10);

@@ -326,7 +326,7 @@ namespace Garnebex.ViewModel
                 {
                     // A new Realm instance is opened because Realm objects from the UI instance
                     // cannot be used on this worker thread.
-                    Realm tempRealm = RealmHelper.GetNewRealmInstance();
+                    using Realm tempRealm = RealmHelper.GetNewRealmInstance();
                     // The view models are built from what is stored in Realm, not from the list
                     // passed in; only the null check uses that argument.
                     var models = tempRealm.All<Person>().OrderBy(p => p.Name).ToList();
@@ -379,7 +379,7 @@ namespace Garnebex.ViewModel
                 await Task.Factory.StartNew(() =>
                 {
                     List<UserInfo> users = new List<UserInfo>();
-                    Realm tempRealm = RealmHelper.GetNewRealmInstance();
+                    using Realm tempRealm = RealmHelper.GetNewRealmInstance();
                     var savedUsers = tempRealm.ResolveReference(usersRef);
 
                     foreach (PersonViewModel personVM in Persons)
