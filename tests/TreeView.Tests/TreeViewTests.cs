@@ -44,6 +44,7 @@ namespace TreeView.Tests
             Assert.Equal(3, d.ChildNodes[0].Level);
             Assert.Equal((0, 0), Rows(a));
             a.IsExpanded = true;
+            Assert.Equal(2, a.VisibleNodesCount);
             Assert.Equal((2, 1), Rows(a));
             d.IsExpanded = true;
             b.IsExpanded = true;

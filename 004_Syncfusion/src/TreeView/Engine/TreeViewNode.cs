@@ -150,8 +150,8 @@ namespace Syncfusion.TreeView.Engine
         public int VisibleNodesCount
         {
             // Excludes the node's own row, e.g. an expanded node with 3 leaf children has a cache
-            // of 4 and reports 3.
-            get { return this.yAmountCache - 1; }
+            // of 4 and reports 3. A dirty cache is recomputed first.
+            get { return this.GetYAmountCache() - 1; }
         }
 
         internal IEnumerable ChildItemSource
