@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using Common.CoreStandard.Converters;
 using Garnebex.View;
 using Garnebex.ViewModel;
@@ -143,6 +144,8 @@ namespace Garnebex.Tests
         public void ARefreshInProgressKeepsTheListBusyAndMakesAnotherReturnAtOnce()
         {
             var viewModel = StaffListTests.Page().ViewModel;
+            // An earlier refresh may still be working on a worker thread, which the phone does not wait for.
+            Assert.True(SpinWait.SpinUntil(() => !UiThread.Run(() => viewModel.IsBusy), TimeSpan.FromSeconds(20)));
             var (first, second, busy) = UiThread.Run(() => (viewModel.RefreshPersons(), viewModel.RefreshPersons(), viewModel.IsBusy));
             Assert.True(busy);
             Assert.False(first.IsCompleted);
