@@ -50,8 +50,6 @@ namespace TreeViewExample
 
         private static void Show(TreeViewNode root, string title)
         {
-            // The control asks the root for its row count before laying out; do the same here.
-            root.GetYAmountCache();
             Console.WriteLine($"{title}: {root.VisibleNodesCount} visible below the root, deepest shown level {root.GetMaxLevel()}");
             Print(root);
         }
