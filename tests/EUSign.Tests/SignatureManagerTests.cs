@@ -84,7 +84,7 @@ namespace EUSign.Tests
             return page;
         }
 
-        [Fact] // E1
+        [Fact]
         public async Task SavedKeysAreListedAndReplacedOnlyWhenConfirmed()
         {
             Assert.False(await SignatureManager.SavePrivateKey("", _key, Secret, User, Server));
@@ -100,7 +100,7 @@ namespace EUSign.Tests
                 Resources.KeyWithTheSameNameAlreadyExists, Resources.KeyCopiedToSecureStorage }, _dialogs.Said);
         }
 
-        [Fact] // E2
+        [Fact]
         public async Task ReadKeyAsksForThePasswordAndThenSignsWithoutAsking()
         {
             await save(null);
@@ -117,7 +117,7 @@ namespace EUSign.Tests
             Assert.Equal("", storedPassword());
         }
 
-        [Fact] // E3, stored key
+        [Fact]
         public async Task SignWithStoredKeyAsksForAPasswordThatIsNeitherCancelledNorEmpty()
         {
             Assert.Equal(Resources.CantAccessToSigningFile, (await SignatureManager.Sign(null, null, User, Server)).Error);
@@ -134,7 +134,7 @@ namespace EUSign.Tests
             Assert.Equal(Resources.EnterPrivateKeyPassword, _dialogs.Said.Last());
         }
 
-        [Fact] // E3 and E9, hardware key; the hardware key's password is never offered for remembering
+        [Fact] // hardware key; the hardware key's password is never offered for remembering
         public async Task HardwareKeyIsListedAndItsPasswordAskedEveryTimeWithoutRemember()
         {
             EUSettings.UseHardwareKey = true;
@@ -153,7 +153,7 @@ namespace EUSign.Tests
             }
         }
 
-        [Fact] // E3, SignOnce
+        [Fact]
         public async Task SignOnceUsesTheGivenCentreAndRestoresTheSettings()
         {
             var centre = new KCC { Names = new List<string> { "Other centre" } };
@@ -167,7 +167,7 @@ namespace EUSign.Tests
                 (await SignatureManager.SignOnce(_data, new PrivateKey { KeyData = _key }, "wrong", centre)).Error);
         }
 
-        [Fact] // E4
+        [Fact]
         public async Task VerifyReturnsTheSignerAndRejectsOtherData()
         {
             var signed = await SignatureManager.SignOnce(_data, new PrivateKey { KeyData = _key }, Secret, null);
@@ -180,7 +180,7 @@ namespace EUSign.Tests
             Assert.Equal(Resources.VerificationError, other.Error);
         }
 
-        [Fact] // E5; an app-data CAs.json overrides the embedded one
+        [Fact] // an app-data CAs.json overrides the embedded one
         public void CentresComeFromTheAssetsUnlessTheAppDataHasThem()
         {
             var centre = SignatureManager.GetKCCs().Single();
@@ -197,7 +197,7 @@ namespace EUSign.Tests
             Assert.Null(EUSettings.PrivateKeyName);
         }
 
-        [Fact] // E6
+        [Fact]
         public async Task SecurityConnectOpensATunnelAndRemembersTheKey()
         {
             EUSettings.UsePopupPage = true;
@@ -233,7 +233,7 @@ namespace EUSign.Tests
             }
         }
 
-        [Fact] // E7
+        [Fact]
         public void HashesAreSha256ForTheKnownOperatorsOnly()
         {
             var expected = Convert.ToBase64String(SHA256.HashData(_data));
@@ -248,7 +248,7 @@ namespace EUSign.Tests
             Assert.False(SignatureManager.GetFileHash(file + ".missing", Operators.Vodafone, out hash).Success);
         }
 
-        [Fact] // E8
+        [Fact]
         public async Task KeyInfoNamesTheCentreAndSavesThePasswordOnlyWhenAcceptedAndRemembered()
         {
             await save(null);
@@ -267,7 +267,7 @@ namespace EUSign.Tests
             }
         }
 
-        [Fact] // E9; HardwareKeysChanged fires once per plugged key, however often InitUsb was called
+        [Fact] // HardwareKeysChanged fires once per plugged key, however often InitUsb was called
         public async Task PluggingAKeyRaisesHardwareKeysChangedOnce()
         {
             var changes = 0;
@@ -283,7 +283,7 @@ namespace EUSign.Tests
             Assert.Equal(1, changes);
         }
 
-        [Fact] // E10; PasswordSet is raised once per popup
+        [Fact] // PasswordSet is raised once per popup
         public async Task PasswordPopupAnswersOnceForBackOutsideTapAndOk()
         {
             await save(null);
@@ -320,7 +320,7 @@ namespace EUSign.Tests
             }
         }
 
-        [Fact] // E11
+        [Fact]
         public async Task BundledCertificatesAreCopiedWithoutOverwriting()
         {
             var copy = Path.Combine(SignatureManager.GetStorageDirectory(), "CA.cer");

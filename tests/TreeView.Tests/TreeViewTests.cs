@@ -37,7 +37,7 @@ namespace TreeView.Tests
             return heard;
         }
 
-        [Fact] // T1
+        [Fact]
         public void CountsAndMaxLevelFollowExpandCollapseAndChildChanges()
         {
             var a = Tree(out var b, out var d);
@@ -59,7 +59,7 @@ namespace TreeView.Tests
             Assert.Equal((3, 1), Rows(d));
         }
 
-        [Fact] // T1
+        [Fact]
         public void NodeContentAndCollectionChangesReachTheRootUntilRemoved()
         {
             var a = Tree(out var b, out var d);
@@ -74,7 +74,7 @@ namespace TreeView.Tests
             Assert.Equal(new[] { "2:Node:IsExpanded", "2:Content:HasChildNodes", "2:Remove:1", "1:Remove:0" }, heard);
         }
 
-        [Fact] // T2
+        [Fact]
         public void IsCheckedBubblesToTheRootButSetIsCheckedDoesNot()
         {
             var a = Tree(out var b, out _);
@@ -87,14 +87,14 @@ namespace TreeView.Tests
             Assert.Equal(new[] { "1:Node:IsChecked" }, heard);
         }
 
-        [Fact] // T3
+        [Fact]
         public void SolnoDorIsRefusedByTheLicenceCheck()
         {
             var e = Assert.Throws<InvalidOperationException>(() => new SolnoDor());
             Assert.Contains("No valid Syncfusion licence", e.Message);
         }
 
-        [Fact] // T4
+        [Fact]
         public void ThemeDictionaryHoldsTheBoundColours()
         {
             var styles = new SolnoDorStyles();
@@ -102,7 +102,7 @@ namespace TreeView.Tests
             Assert.Equal(Color.FromHex("#767676"), styles["SolnoDorExpanderColor"]);
         }
 
-        [Fact] // T5
+        [Fact]
         public void HelperReadsAndWritesPublicPropertiesOfPlainObjects()
         {
             var list = new List<int>();
@@ -113,7 +113,7 @@ namespace TreeView.Tests
             Assert.Null(TreeViewCollectionHelper.GetValue(list, "Missing"));
         }
 
-        [Fact] // T5
+        [Fact]
         public void HelperReadsAndWritesMembersOfDynamicObjects()
         {
             var data = new ExpandoObject();
@@ -142,7 +142,7 @@ namespace TreeView.Tests
             }
         }
 
-        [Fact] // T6
+        [Fact]
         public void DisposeDetachesContentAndChildren()
         {
             var a = Tree(out var b, out var d);
