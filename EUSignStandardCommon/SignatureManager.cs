@@ -20,7 +20,7 @@ namespace EUSignStandardCommon
     public class SignatureManager
     {
         const string _centersFolderId = "EUSignStandardCommon.Assets.eds_centers";
-        const string _certficatesFolderId = "EUSignStandardCommon.Assets.eds_certificates";
+        const string _certificatesFolderId = "EUSignStandardCommon.Assets.eds_certificates";
 
         static readonly ISignatureRepository _repository = DependencyService.Get<ISignatureRepository>();
         static bool _isUsbInited = false;
@@ -225,14 +225,14 @@ namespace EUSignStandardCommon
         public static List<KCC> GetKCCs()
         {
             string content;
-            var filePath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-            if (File.Exists(filePath + "/CAs.json"))
+            var appDataFolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
+            if (File.Exists(appDataFolder + "/CAs.json"))
             {
-                content = File.ReadAllText(filePath + "/CAs.json");
+                content = File.ReadAllText(appDataFolder + "/CAs.json");
             }
             else
             {
-                using (StreamReader stream = new StreamReader(typeof(SignatureManager).GetTypeInfo().Assembly.GetManifestResourceStream("EUSignStandardCommon.Assets.eds_centers.CAs.json")))
+                using (StreamReader stream = new StreamReader(typeof(SignatureManager).GetTypeInfo().Assembly.GetManifestResourceStream(_centersFolderId + ".CAs.json")))
                 {
                     content = stream.ReadToEnd();
                 }
@@ -481,14 +481,13 @@ namespace EUSignStandardCommon
                 result.Error = Properties.Resources.HardwareKeyNotConnected;
                 return result;
             }
-            var passwordResult2 = await setPassword(loading, false);
-            if (!passwordResult2.IsSet)
+            var hardwareKeyPasswordResult = await setPassword(loading, false);
+            if (!hardwareKeyPasswordResult.IsSet)
             {
-                result.Error = passwordResult2.ErrorResult.Error;
+                result.Error = hardwareKeyPasswordResult.ErrorResult.Error;
                 return result;
             }
-            var privateKeyInfo2 = _repository.GetPrivateKeyInfo(hardwareKey, passwordResult2.Password, certificationCenters);
-            result.PrivateKeyInfo = privateKeyInfo2;
+            result.PrivateKeyInfo = _repository.GetPrivateKeyInfo(hardwareKey, hardwareKeyPasswordResult.Password, certificationCenters);
             result.Success = true;
             return result;
         }
@@ -500,39 +499,39 @@ namespace EUSignStandardCommon
         /// </summary>
         static async Task copyAssetsCertificates()
         {
-            var filePath = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
-            var customCertificatesPath = filePath + "/CACertificates.p7b";
+            var appDataFolder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
+            var customCertificatesPath = appDataFolder + "/CACertificates.p7b";
             if (File.Exists(customCertificatesPath))
             {
                 using (var stream = new MemoryStream(File.ReadAllBytes(customCertificatesPath)))
                 {
-                    await createFile("CACertificates.p7b", stream, filePath);
+                    await createFile("CACertificates.p7b", stream, appDataFolder);
                 }
             }
             else
             {
                 CrossSimpleLogger.Current.Info($"({DateTime.Now:dd.MM.yyyy HH:mm:ss:fff}) SignatureManager CopyAssetsCertificates - Start");
                 var assembly = typeof(SignatureManager).GetTypeInfo().Assembly;
-                var fileNames = assembly.GetManifestResourceNames();
-                if (fileNames == null || fileNames.Length == 0) return;
-                foreach (var fileName in fileNames)
+                var resourceNames = assembly.GetManifestResourceNames();
+                if (resourceNames == null || resourceNames.Length == 0) return;
+                foreach (var resourceName in resourceNames)
                 {
-                    if (fileName.Contains(_certficatesFolderId))
+                    if (resourceName.Contains(_certificatesFolderId))
                     {
                         // Resource names are flattened with dots, so removing the folder prefix
                         // leaves the file name. For example,
                         // "EUSignStandardCommon.Assets.eds_certificates.CA.cer" becomes "CA.cer".
-                        var resultFileName = fileName.Replace("EUSignStandardCommon.Assets.eds_certificates.", string.Empty);
+                        var resultFileName = resourceName.Replace(_certificatesFolderId + ".", string.Empty);
                         var destinationFolder = _repository.GetStorageDirectory();
                         // UWP paths use backslashes; the other platforms use forward slashes.
-                        var separator = Device.RuntimePlatform == "UWP" ? "\\" : "/";
+                        var separator = Device.RuntimePlatform == Device.UWP ? "\\" : "/";
                         var fileSystem = new FileSystem();
                         var existingFile = fileSystem.GetFileFromPath(destinationFolder + separator + resultFileName);
                         // Bundled certificates are copied only if no file of that name exists yet,
                         // so files already on disk are not overwritten.
                         if (existingFile == null)
                         {
-                            using (var stream = assembly.GetManifestResourceStream(fileName))
+                            using (var stream = assembly.GetManifestResourceStream(resourceName))
                             {
                                 await createFile(resultFileName, stream, destinationFolder);
                             }

@@ -12,8 +12,8 @@ namespace EUSignStandardCommon.Helpers
     {
         private const string _kccKey = "KEY_CERTIFICATION_CENTER";
         private const string _keyNameKey = "KEY_PRIVATE_KEY_NAME";
-        private const string _useHardwareKey = "KEY_USE_HARDWARE_KEY";
-        private const string _hardwareKey = "KEY_HARDWARE_KEY";
+        private const string _useHardwareKeyKey = "KEY_USE_HARDWARE_KEY";
+        private const string _hardwareKeyKey = "KEY_HARDWARE_KEY";
         private const string _offlineModeKey = "KEY_EDS_OFFLINE";
         private const string _usePopupPageKey = "KEY_USE_POPUP_PAGE";
 
@@ -65,15 +65,15 @@ namespace EUSignStandardCommon.Helpers
 
         public static bool UseHardwareKey
         {
-            get => Preferences.Get(_useHardwareKey, false);
-            set => Preferences.Set(_useHardwareKey, value);
+            get => Preferences.Get(_useHardwareKeyKey, false);
+            set => Preferences.Set(_useHardwareKeyKey, value);
         }
 
         public static HardwareKey HardwareKey
         {
             get
             {
-                string value = Preferences.Get(_hardwareKey, null);
+                string value = Preferences.Get(_hardwareKeyKey, null);
                 if (!string.IsNullOrWhiteSpace(value))
                 {
                     return JsonConvert.DeserializeObject<HardwareKey>(value);
@@ -84,7 +84,7 @@ namespace EUSignStandardCommon.Helpers
                 }
             }
             // Serialized as JSON; assigning null stores "null", which reads back as null.
-            set => Preferences.Set(_hardwareKey, JsonConvert.SerializeObject(value));
+            set => Preferences.Set(_hardwareKeyKey, JsonConvert.SerializeObject(value));
         }
 
         public static bool IsOfflineMode

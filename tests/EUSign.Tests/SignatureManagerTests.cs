@@ -134,7 +134,7 @@ namespace EUSign.Tests
             Assert.Equal(Resources.EnterPrivateKeyPassword, _dialogs.Said.Last());
         }
 
-        [Fact] // hardware key; the hardware key's password is never offered for remembering
+        [Fact] // the hardware key's password is never offered for remembering
         public async Task HardwareKeyIsListedAndItsPasswordAskedEveryTimeWithoutRemember()
         {
             EUSettings.UseHardwareKey = true;
