@@ -367,20 +367,20 @@ namespace Syncfusion.TreeView.Engine
         /// Notify Changes to root node
         /// </summary>
         /// <param name="node">the current node to node changes</param>
-        /// <param name="_PropertyName">The property name changed in current node</param>
-        internal void NotifyPropertyChangedToRootNode(TreeViewNode node, string _PropertyName, PropertyChangeNotificationSource notificationSource = PropertyChangeNotificationSource.Node)
+        /// <param name="propertyName">The property name changed in current node</param>
+        internal void NotifyPropertyChangedToRootNode(TreeViewNode node, string propertyName, PropertyChangeNotificationSource notificationSource = PropertyChangeNotificationSource.Node)
         {
             // Same upward walk as for collection changes: intermediate nodes never raise
             // TreeViewNodePropertyChanged, only the node with no parent does.
             if (this.ParentNode != null)
             {
-                this.ParentNode.NotifyPropertyChangedToRootNode(node, _PropertyName, notificationSource);
+                this.ParentNode.NotifyPropertyChangedToRootNode(node, propertyName, notificationSource);
             }
             else
             {
                 if (this.TreeViewNodePropertyChanged != null)
                 {
-                    this.TreeViewNodePropertyChanged(node, notificationSource, new PropertyChangedEventArgs(_PropertyName));
+                    this.TreeViewNodePropertyChanged(node, notificationSource, new PropertyChangedEventArgs(propertyName));
                 }
             }
         }
@@ -492,7 +492,7 @@ namespace Syncfusion.TreeView.Engine
         /// without changing its expanded state. Example: 2 children, one of them expanded with 3
         /// visible rows, gives 2 + 0 + 3 = 5.
         /// </summary>
-        internal int GetYAmountCacheOfCollaspedNode()
+        internal int GetYAmountCacheOfCollapsedNode()
         {
             int count = this.ChildNodes.Count;
 
@@ -514,11 +514,10 @@ namespace Syncfusion.TreeView.Engine
             this.yAmountCache = calculatedResult;
         }
 
-        private void RecalculateYAmount(TreeViewNode node, ref int counter0)
+        private void RecalculateYAmount(TreeViewNode node, ref int rowCount)
         {
             if (node == null)
             {
-                counter0 = counter0;
                 return;
             }
 
@@ -526,13 +525,13 @@ namespace Syncfusion.TreeView.Engine
             {
                 // Each direct child adds one row; its visible descendants come from the child's
                 // own cache minus its self row. Collapsed nodes add nothing and stay at 1.
-                counter0 = counter0 + node.ChildNodes.Count();
+                rowCount = rowCount + node.ChildNodes.Count();
 
-                foreach (var n in node.ChildNodes)
+                foreach (var child in node.ChildNodes)
                 {
                     // Calling GetYAmountCache on each child recalculates only dirty subtrees, so
                     // clean branches reuse their cached value.
-                    counter0 = counter0 + (n.GetYAmountCache() - 1);
+                    rowCount = rowCount + (child.GetYAmountCache() - 1);
                 }
             }
         }
@@ -541,29 +540,28 @@ namespace Syncfusion.TreeView.Engine
         /// <summary>
         /// Recalculate Max level.
         /// </summary>
-        private void RecalculateMaxLevel(TreeViewNode node, ref int counter0)
+        private void RecalculateMaxLevel(TreeViewNode node, ref int deepestLevel)
         {
             if (node == null)
             {
-                counter0 = counter0;
                 return;
             }
 
             // Starts from the stored level field rather than the computed Level property, then
             // takes the deepest level found among expanded descendants.
-            counter0 = node.level;
+            deepestLevel = node.level;
 
             if (node.IsExpanded)
             {
-                foreach (var n in node.ChildNodes)
+                foreach (var child in node.ChildNodes)
                 {
                     // Only expanded nodes look at their children, so levels inside collapsed
                     // branches never raise the maximum.
-                    int nodeLevel = n.GetMaxLevel();
+                    int nodeLevel = child.GetMaxLevel();
 
-                    if (nodeLevel > counter0)
+                    if (nodeLevel > deepestLevel)
                     {
-                        counter0 = nodeLevel;
+                        deepestLevel = nodeLevel;
                     }
                 }
             }

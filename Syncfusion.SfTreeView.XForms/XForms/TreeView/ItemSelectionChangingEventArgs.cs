@@ -5,7 +5,7 @@ using Xamarin.Forms.Internals;
 namespace Syncfusion.XForms.TreeView
 {
     /// <summary>
-    /// Gives data about the <see cref="SolnoDor.ItemSelectionChanging" />.
+    /// Gives data about the <see cref="SolnoDor.SelectionChanging" />.
     /// </summary>
     [Preserve(AllMembers = true)]
     public class ItemSelectionChangingEventArgs : System.ComponentModel.CancelEventArgs
@@ -22,7 +22,7 @@ namespace Syncfusion.XForms.TreeView
     }
 
     /// <summary>
-    /// Gives data about the <see cref="SolnoDor.ItemSelectionChanged" />.
+    /// Gives data about the <see cref="SolnoDor.SelectionChanged" />.
     /// </summary>
     [Preserve(AllMembers = true)]
     public class ItemSelectionChangedEventArgs : EventArgs

@@ -6,7 +6,7 @@ using Xamarin.Forms.Internals;
 namespace Syncfusion.XForms.TreeView
 {
     /// <summary>
-    /// Gives data about the <see cref="SolnoDor.Tapped" />.
+    /// Gives data about the <see cref="SolnoDor.ItemTapped" />.
     /// </summary>
     [Preserve(AllMembers = true)]
     public class ItemTappedEventArgs : EventArgs
@@ -28,7 +28,7 @@ namespace Syncfusion.XForms.TreeView
     }
 
     /// <summary>
-    /// Gives data about the <see cref="SolnoDor.DoubleTapped" />.
+    /// Gives data about the <see cref="SolnoDor.ItemDoubleTapped" />.
     /// </summary>
     [Preserve(AllMembers = true)]
     public class ItemDoubleTappedEventArgs : EventArgs
@@ -50,7 +50,7 @@ namespace Syncfusion.XForms.TreeView
     }
 
     /// <summary>
-    /// Gives data about the <see cref="SolnoDor.Holding" />.
+    /// Gives data about the <see cref="SolnoDor.ItemHolding" />.
     /// </summary>
     [Preserve(AllMembers = true)]
     public class ItemHoldingEventArgs : EventArgs
