@@ -4,6 +4,7 @@ using Android.Content.PM;
 using Android.Graphics;
 using Android.OS;
 using FFImageLoading;
+using Garnebex.Tools;
 using System;
 
 namespace Garnebex.Droid
@@ -53,7 +54,7 @@ namespace Garnebex.Droid
             // Send the Uri to Forms
             Xamarin.Forms.MessagingCenter.Send(
                 Common.CoreStandard.ApplicationBase.Current,
-                "IncomingUrl",
+                Messages.IncomingUrl,
                 new System.Uri(intent.Data.ToString()));
         }
 

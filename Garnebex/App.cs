@@ -4,6 +4,7 @@ using Xamarin.Forms;
 using Common.CoreStandard.ViewModel;
 using Common.CoreStandard.View;
 using Garnebex.View;
+using Garnebex.Tools;
 using Common.CoreStandard.Helpers;
 using Common.CoreStandard;
 using Common.CoreStandard.WebService;
@@ -114,7 +115,7 @@ namespace Garnebex
         {
             base.Initialize();
 
-            MessagingCenter.Subscribe<Common.CoreStandard.ApplicationBase>(this, "AuthenticationComplete", (_) =>
+            MessagingCenter.Subscribe<Common.CoreStandard.ApplicationBase>(this, Messages.AuthenticationComplete, (_) =>
             {
                 AuthenticationCompleted?.Invoke(this, EventArgs.Empty);
             }, null);
@@ -161,7 +162,7 @@ namespace Garnebex
             if (_lastSleepTime == DateTime.MinValue
                     || DateTime.Now.Subtract(_lastSleepTime).TotalMinutes > 5)
             {
-                MessagingCenter.Send(ApplicationBase.Current, "OnResumeApplicationAction");
+                MessagingCenter.Send(ApplicationBase.Current, Messages.OnResumeApplicationAction);
             }
         }
 

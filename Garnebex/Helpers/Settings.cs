@@ -10,8 +10,8 @@ namespace Garnebex.Helpers
         static readonly string _sortKey = "sort";
 
         const string _signalAboutNotificationsKey = "SIGNALABOUTNOTIFICATIONS";
-        const string _culture = "CULTURE";
-        const string _needUpdatePhotos = "NEED_UPDATE_PHOTOS";
+        const string _cultureKey = "CULTURE";
+        const string _needUpdatePhotosKey = "NEED_UPDATE_PHOTOS";
 
         public static bool SignalAboutNotifications
         {
@@ -27,12 +27,12 @@ namespace Garnebex.Helpers
         {
             get
             {
-                return Preferences.Get(_culture, "ru");
+                return Preferences.Get(_cultureKey, "ru");
             }
             set
             {
                 Properties.Resources.Culture = new CultureInfo(value);
-                Preferences.Set(_culture, value);
+                Preferences.Set(_cultureKey, value);
             }
         }
 
@@ -57,8 +57,8 @@ namespace Garnebex.Helpers
         /// </summary>
         public static bool NeedUpdatePhotos
         {
-            set { Preferences.Set(_needUpdatePhotos, value); }
-            get { return Preferences.Get(_needUpdatePhotos, true); }
+            set { Preferences.Set(_needUpdatePhotosKey, value); }
+            get { return Preferences.Get(_needUpdatePhotosKey, true); }
         }
     }
 }

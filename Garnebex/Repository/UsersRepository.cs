@@ -22,10 +22,10 @@ namespace Garnebex.Repository
         /// Builds a UserInfo from each bare id and reuses the list overload. An empty list sends an
         /// empty USERS array.
         /// </summary>
-        public static Task<List<UserInfo>> UpdateUsers(List<string> usersIds, bool byLogin, bool saveInContent)
+        public static Task<List<UserInfo>> UpdateUsers(List<string> userIds, bool byLogin, bool saveInContent)
         {
             var users = new List<UserInfo>();
-            foreach (var userId in usersIds)
+            foreach (var userId in userIds)
             {
                 users.Add(new UserInfo(userId));
             }
@@ -38,16 +38,16 @@ namespace Garnebex.Repository
         /// </summary>
         private static List<Dictionary<string, string>> toDictionary(IEnumerable<UserInfo> users)
         {
-            var usersNew = new List<Dictionary<string, string>>();
+            var userEntries = new List<Dictionary<string, string>>();
             foreach (var userInfo in users)
             {
-                usersNew.Add(new Dictionary<string, string>
+                userEntries.Add(new Dictionary<string, string>
                 {
                     ["USERID"] = userInfo.UserId,
                     ["HASH"] = userInfo.Hash,
                 });
             }
-            return usersNew;
+            return userEntries;
         }
     }
 }

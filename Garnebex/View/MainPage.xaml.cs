@@ -8,6 +8,7 @@ using Garnebex.ViewModel;
 using FFImageLoading;
 using FFImageLoading.Cache;
 using Garnebex.Model;
+using Garnebex.Tools;
 using Xamarin.Forms;
 using Xamarin.Forms.Internals;
 
@@ -26,7 +27,7 @@ namespace Garnebex.View
             initSubscriptions();
 
             menuPage.ListView.ItemSelected += OnItemSelected;
-            personsPage.ViewModel.OnAccountPhotoChanged += onOnAccountPhotoChanged;
+            personsPage.ViewModel.OnAccountPhotoChanged += onAccountPhotoChanged;
 
             if (Device.RuntimePlatform == Device.UWP)
             {
@@ -36,7 +37,7 @@ namespace Garnebex.View
         void initSubscriptions()
         {
             // Lets any ApplicationBase sender turn the side-menu swipe gesture on or off.
-            MessagingCenter.Subscribe<ApplicationBase, bool>(this, "MenuEnableChangedAction", (sender, enabled) =>
+            MessagingCenter.Subscribe<ApplicationBase, bool>(this, Messages.MenuEnableChangedAction, (sender, enabled) =>
             {
                 IsGestureEnabled = enabled;
             }, null);
@@ -44,7 +45,7 @@ namespace Garnebex.View
 
         void unsubscribeMessages()
         {
-            MessagingCenter.Unsubscribe<ApplicationBase, bool>(this, "MenuEnableChangedAction");
+            MessagingCenter.Unsubscribe<ApplicationBase, bool>(this, Messages.MenuEnableChangedAction);
         }
 
         public void Refresh()
@@ -103,7 +104,7 @@ namespace Garnebex.View
 
         }
 
-        void onOnAccountPhotoChanged(object o, EventArg<string> eventArgs)
+        void onAccountPhotoChanged(object o, EventArg<string> eventArgs)
         {
             menuPage.RefreshAuthenticatedPhoto(eventArgs.Data);
         }

@@ -26,7 +26,7 @@ namespace Garnebex.View
             _realm = RealmHelper.GetRealmInstance();
         }
 
-        public MenuPage(MenuViewModel contactViewModel) : base(contactViewModel)
+        public MenuPage(MenuViewModel viewModel) : base(viewModel)
         {
             InitializeComponent();
 
@@ -41,7 +41,7 @@ namespace Garnebex.View
             // compared with Equals below, which matches only the same enum type and value.
             var filter = Enum.Parse(typeof(PersonsPageViewModel.FilterItem), Garnebex.Helpers.Settings.Filter);
 
-            var _listSource = new System.Collections.ObjectModel.ObservableCollection<MenuPageGroup>();
+            var listSource = new System.Collections.ObjectModel.ObservableCollection<MenuPageGroup>();
 
             _filterGroup = new MenuPageGroup
             {
@@ -143,10 +143,10 @@ namespace Garnebex.View
 
 
             // Group order here is the on-screen order: filters first, then general actions.
-            _listSource.Add(_filterGroup);
-            _listSource.Add(menuPageGroup);
+            listSource.Add(_filterGroup);
+            listSource.Add(menuPageGroup);
 
-            this.listView.ItemsSource = _listSource;
+            this.listView.ItemsSource = listSource;
 
             // The photo is set only after the list is built, so the whole menu is ready when the
             // page loads.
@@ -176,11 +176,11 @@ namespace Garnebex.View
             var id = Common.CoreStandard.Helpers.Settings.UserId;
 
             // At most the first matching user is used; with no match the photo name stays empty.
-            var rUser = _realm.All<UserInfo>().Where(u => u.UserId == id);
+            var matchingUsers = _realm.All<UserInfo>().Where(u => u.UserId == id);
 
-            if (rUser != null && rUser.Count() > 0)
+            if (matchingUsers != null && matchingUsers.Count() > 0)
             {
-                var user = rUser.First();
+                var user = matchingUsers.First();
                 photoName = user.PhotoName;
             }
 

@@ -2,6 +2,7 @@ using System;
 using Xamarin.Forms;
 using Garnebex.ViewModel;
 using Garnebex.Helpers;
+using Garnebex.Tools;
 using Plugin.NetStandardStorage.Abstractions.Types;
 using Plugin.NetStandardStorage.Abstractions.Interfaces;
 using Common.CoreStandard;
@@ -17,10 +18,10 @@ namespace Garnebex.View {
 
 		PersonViewModel viewModel;
 
-		public PersonDetailPage(PersonViewModel personInfo) {
+		public PersonDetailPage(PersonViewModel person) {
 			InitializeComponent();
 
-			BindingContext = viewModel = personInfo;
+			BindingContext = viewModel = person;
 
 			if (Device.RuntimePlatform == Device.iOS) {
 				// Matches labelKeyStyle's 36 plus iOS spacing so link labels align.
@@ -41,7 +42,7 @@ namespace Garnebex.View {
 			if (Device.Idiom == TargetIdiom.Tablet) {
 				// Paired with the re-enable in OnDisappearing; both checks must stay identical or
 				// the tablet menu stays locked.
-				MessagingCenter.Send(ApplicationBase.Current, "MenuEnableChangedAction", false);
+				MessagingCenter.Send(ApplicationBase.Current, Messages.MenuEnableChangedAction, false);
 			}
 		}
 
@@ -53,7 +54,7 @@ namespace Garnebex.View {
 			FirebaseTracker.SendEvent(GetType().Name, "Time", (DateTime.Now - startTime).ToString());
 
 			if (Device.Idiom == TargetIdiom.Tablet) {
-				MessagingCenter.Send(ApplicationBase.Current, "MenuEnableChangedAction", true);
+				MessagingCenter.Send(ApplicationBase.Current, Messages.MenuEnableChangedAction, true);
 			}
 		}
 

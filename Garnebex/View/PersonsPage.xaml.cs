@@ -3,6 +3,7 @@ using Xamarin.Forms;
 using Garnebex.Helpers;
 using Garnebex.Properties;
 using Garnebex.Repository;
+using Garnebex.Tools;
 using Garnebex.ViewModel;
 using Common.CoreStandard;
 using Common.CoreStandard.Controls;
@@ -23,14 +24,14 @@ namespace Garnebex.View
             init();
         }
 
-        public PersonsPage(PersonsPageViewModel personViewModel) : base(personViewModel)
+        public PersonsPage(PersonsPageViewModel viewModel) : base(viewModel)
         {
             InitializeComponent();
         }
 
         void init()
         {
-            if (Device.RuntimePlatform == "Android")
+            if (Device.RuntimePlatform == Device.Android)
             {
                 searchBar.HeightRequest = 40;
             }
@@ -50,13 +51,13 @@ namespace Garnebex.View
              
             if(Common.CoreStandard.Helpers.Settings.IsAutenticated && ApplicationBase.IsNetworkReachable)
             {
-                onAutenticated();
+                onAuthenticated();
             }
         }
 
-        void onAuthenticationCompleted(object sender, EventArgs args) => onAutenticated();
+        void onAuthenticationCompleted(object sender, EventArgs args) => onAuthenticated();
 
-        void onAutenticated()
+        void onAuthenticated()
         {
             RefreshPersons(true);
             ApplicationBase.Current.ProcessPendingPayload();
@@ -66,7 +67,7 @@ namespace Garnebex.View
         {
             // The page is the subscriber, so UnsubscribeMessages must be called when it is
             // discarded or these handlers keep running.
-            MessagingCenter.Subscribe<ApplicationBase>(this, "OnResumeApplicationAction", async(ApplicationBase sender) => {
+            MessagingCenter.Subscribe<ApplicationBase>(this, Messages.OnResumeApplicationAction, async(ApplicationBase sender) => {
                 if(!Common.CoreStandard.Helpers.Settings.IsAutenticated)
                 {
                     // The login attempt is awaited first so the refresh below runs with whatever
@@ -77,7 +78,7 @@ namespace Garnebex.View
             });
             
 
-            MessagingCenter.Subscribe<ApplicationBase, Boolean>(this, "NetworkReachableChanged", async(sender, isNetworkReachable) =>
+            MessagingCenter.Subscribe<ApplicationBase, Boolean>(this, Messages.NetworkReachableChanged, async(sender, isNetworkReachable) =>
             {
                 // The offline banner follows every change; a refresh happens only when the network
                 // comes back.
@@ -98,8 +99,8 @@ namespace Garnebex.View
 
         public void UnsubscribeMessages()
         {
-            MessagingCenter.Unsubscribe<ApplicationBase>(this, "OnResumeApplicationAction");
-            MessagingCenter.Unsubscribe<ApplicationBase, Boolean>(this, "NetworkReachableChanged");
+            MessagingCenter.Unsubscribe<ApplicationBase>(this, Messages.OnResumeApplicationAction);
+            MessagingCenter.Unsubscribe<ApplicationBase, Boolean>(this, Messages.NetworkReachableChanged);
             ((App)ApplicationBase.Current).AuthenticationCompleted -= onAuthenticationCompleted;
         }
 

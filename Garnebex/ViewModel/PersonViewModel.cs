@@ -276,21 +276,21 @@ namespace Garnebex.ViewModel
                 return CurrentPlace;
             }
 
-            string data;
+            string timeText;
             // Compares local calendar dates; SetPerson converts LastMoveDate to local time first.
             if (DateTimeOffset.Now.Date == LastMoveDate.Date)
             {
-                data = LastMoveDate.ToString("HH:mm");
+                timeText = LastMoveDate.ToString("HH:mm");
             }
             else if (DateTimeOffset.Now.Date.AddDays(-1) == LastMoveDate.Date)
             {
-                data = string.Format("{0} {1:HH:mm}", Resources.Yesterday, LastMoveDate);
+                timeText = string.Format("{0} {1:HH:mm}", Resources.Yesterday, LastMoveDate);
             }
             else
             {
-                data = (string)new DateToStringShort().Convert(LastMoveDate.DateTime, null, null, null);
+                timeText = (string)new DateToStringShort().Convert(LastMoveDate.DateTime, null, null, null);
             }
-            return $"[{data}] {CurrentPlace}";
+            return $"[{timeText}] {CurrentPlace}";
         }
 
         /// <summary>

@@ -153,18 +153,18 @@ namespace Garnebex.ViewModel
                 await _storedCopyShown;
                 if (IsOffline)
                 {
-                    var personsModels = _realm.All<Person>().OrderBy(p => p.Name).ToList();
-                    resetPersons(personsModels);
+                    var storedPersons = _realm.All<Person>().OrderBy(p => p.Name).ToList();
+                    resetPersons(storedPersons);
                     return;
                 }
 
-                var personsModels2 = await PersonsRepository.GetPersons();
-                if (personsModels2 != null && personsModels2.Count > 0)
+                var serverPersons = await PersonsRepository.GetPersons();
+                if (serverPersons != null && serverPersons.Count > 0)
                 {
                     // The first record's LastSyncDate stands for the whole list; when it matches
                     // what is shown, the server data is taken as unchanged and the local copy,
                     // list and photos are left as they are.
-                    if (LastSyncDate == personsModels2[0].LastSyncDate.LocalDateTime)
+                    if (LastSyncDate == serverPersons[0].LastSyncDate.LocalDateTime)
                     {
                         return;
                     }
@@ -173,7 +173,7 @@ namespace Garnebex.ViewModel
                     _realm.Write(() =>
                     {
                         _realm.RemoveAll<Person>();
-                        foreach (Person person in personsModels2)
+                        foreach (Person person in serverPersons)
                         {
                             _realm.Add(person);
                         }
@@ -181,8 +181,8 @@ namespace Garnebex.ViewModel
                 }
                 // Reached even when the server returned null or nothing; resetPersons ignores an
                 // empty list, so the screen keeps its current content.
-                await resetPersons(personsModels2);
-                await RefreshPhotos(personsModels2);
+                await resetPersons(serverPersons);
+                await RefreshPhotos(serverPersons);
             }
         }
 
@@ -203,23 +203,23 @@ namespace Garnebex.ViewModel
             string lastSync = LastSyncDate != DateTime.MinValue ? (string)new DateToStringShort().Convert(LastSyncDate, null, null, null) : Resources.NoData;
             LastSync = " " + lastSync;
 
-            List<PersonViewModel> personVModels = await getPersonViewModels(personsModels);
+            List<PersonViewModel> personViewModels = await getPersonViewModels(personsModels);
          
-            Persons.Reset(personVModels);
+            Persons.Reset(personViewModels);
 
             await MakeFilteredPersons();
         }
 
-        private CancellationTokenSource _lastCancelSource;
+        private CancellationTokenSource _filterCancelSource;
 
         public async Task MakeFilteredPersons()
         {
             // The previous run is cancelled only after 200 ms, so it can still finish and reset
             // the lists before the newer run does.
-            _lastCancelSource?.CancelAfter(200);
+            _filterCancelSource?.CancelAfter(200);
 
-            _lastCancelSource = new CancellationTokenSource();
-            CancellationToken ct = _lastCancelSource.Token;
+            _filterCancelSource = new CancellationTokenSource();
+            CancellationToken ct = _filterCancelSource.Token;
 
             try
             {
@@ -330,22 +330,22 @@ namespace Garnebex.ViewModel
                     // The view models are built from what is stored in Realm, not from the list
                     // passed in; only the null check uses that argument.
                     var models = tempRealm.All<Person>().OrderBy(p => p.Name).ToList();
-                    List<PersonViewModel> personVModels = new List<PersonViewModel>();
+                    List<PersonViewModel> viewModels = new List<PersonViewModel>();
                     PersonViewModelFactory factory = new PersonViewModelFactory();
-                    personVModels.AddRange(models.Select(person =>
+                    viewModels.AddRange(models.Select(person =>
                     {
-                        string photoId = string.Empty;
+                        string photoName = string.Empty;
 
                         var users = tempRealm.All<UserInfo>().Where(u => u.UserId == person.UserId);
                         if (users.Any())
                         {
-                            photoId = users.First().PhotoName;
+                            photoName = users.First().PhotoName;
                         }
 
-                        return factory.GetViewModel(person, photoId);
+                        return factory.GetViewModel(person, photoName);
                     }));
 
-                    return personVModels;
+                    return viewModels;
                 }, ct).ContinueWith(t =>
                 {
                     if (t.IsFaulted || t.IsCanceled)
@@ -414,13 +414,13 @@ namespace Garnebex.ViewModel
             return usersForUpdate;
         }
 
-        private async Task resetPhotos(List<UserInfo> updUsers)
+        private async Task resetPhotos(List<UserInfo> updatedUsers)
         {
             try
             {
                 await _realm.WriteAsync(tempRealm =>
                 {
-                    foreach (UserInfo newUser in updUsers)
+                    foreach (UserInfo newUser in updatedUsers)
                     {
                         // Added with update set to true, so an existing UserInfo with the same key
                         // is overwritten instead of causing a duplicate error.
@@ -441,11 +441,11 @@ namespace Garnebex.ViewModel
         public async Task RefreshPhotos(IList<Person> personsModels)
         {
             List<UserInfo> usersForUpdate = await getUsersForUpdate();
-            List<UserInfo> updUsers = await UsersRepository.UpdateUsers(usersForUpdate, false, true);
+            List<UserInfo> updatedUsers = await UsersRepository.UpdateUsers(usersForUpdate, false, true);
 
             // The flag only prevents overlapping photo writes; a second call still requests users
             // from the server before it returns.
-            if (updUsers == null || updUsers.Count == 0 || _isDownloadingPhotos)
+            if (updatedUsers == null || updatedUsers.Count == 0 || _isDownloadingPhotos)
             {
                 return;
             }
@@ -454,7 +454,7 @@ namespace Garnebex.ViewModel
 
             try
             {
-                await resetPhotos(updUsers);
+                await resetPhotos(updatedUsers);
             }
             catch (Exception)
             {

@@ -24,7 +24,7 @@ namespace Garnebex.Tests
             UiThread.Run(() => RealmHelper.GetRealmInstance().All<UserInfo>().ToList().ToDictionary(u => u.UserId, u => u.PhotoName));
 
         [Fact]
-        public void G10_DetailsShowThePersonOpenTheLinksAndTellTheTimeOnPage()
+        public void DetailsShowThePersonOpenTheLinksAndTellTheTimeOnPage()
         {
             using var run = new AppRun();
             run.SignIn();
@@ -49,7 +49,7 @@ namespace Garnebex.Tests
         }
 
         [Fact]
-        public void G11_PhotoNamesAreStoredAndTheRowsAndTheMenuFollowThem()
+        public void PhotoNamesAreStoredAndTheRowsAndTheMenuFollowThem()
         {
             using var run = new AppRun();
             run.SignIn();
@@ -69,7 +69,7 @@ namespace Garnebex.Tests
         }
 
         [Fact]
-        public void G12_OnlyTheKeyHolderOfB14SendsTheOfficeClosingNotice()
+        public void OnlyTheKeyHolderOfB14SendsTheOfficeClosingNotice()
         {
             const string notify = "[Уведомить о закрытии офиса]";
             using var run = new AppRun();
@@ -87,7 +87,7 @@ namespace Garnebex.Tests
         }
 
         [Fact]
-        public void G13_ClearCacheEmptiesTheImageCachesAndReloadsTheList()
+        public void ClearCacheEmptiesTheImageCachesAndReloadsTheList()
         {
             using var run = new AppRun();
             run.SignIn();
@@ -99,7 +99,7 @@ namespace Garnebex.Tests
         }
 
         [Fact]
-        public void G17_FirstStartMakesThePhotoCacheAnewAndClearsStoredPhotosOnce()
+        public void FirstStartMakesThePhotoCacheAnewAndClearsStoredPhotosOnce()
         {
             using var run = new AppRun();
             var folder = UsersHelper.GetPhotosFolder().FullPath;

@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Reflection;
 using Common.CoreStandard;
+using Common.CoreStandard.Tools;
 using FFImageLoading;
 using FFImageLoading.Cache;
 using Xamarin.Forms;
@@ -29,7 +30,7 @@ namespace Garnebex.Tests
         static bool MenuGestureEnabled() => UiThread.Run(() => ((FlyoutPage)Application.Current.MainPage).IsGestureEnabled);
 
         [Fact]
-        public void G14_LogOutShowsTheLoginScreenAndARestartNoLongerSkipsIt()
+        public void LogOutShowsTheLoginScreenAndARestartNoLongerSkipsIt()
         {
             using var run = new AppRun();
             run.SignIn(remember: true);
@@ -40,7 +41,7 @@ namespace Garnebex.Tests
         }
 
         [Fact]
-        public void G15_StartLongResumeAndNetworkBackRefreshAShortResumeDoesNotAndTheTabletMenuGestureFollowsDetails()
+        public void StartLongResumeAndNetworkBackRefreshAShortResumeDoesNotAndTheTabletMenuGestureFollowsDetails()
         {
             using var run = new AppRun();
             run.SignIn(remember: true);
@@ -70,7 +71,7 @@ namespace Garnebex.Tests
         }
 
         [Fact]
-        public void G16_TheHeadPassesLinksTrimsImagesBuildsNotificationsAndShowsOneOpenedBeforeSignInAfterIt()
+        public void TheHeadPassesLinksTrimsImagesBuildsNotificationsAndShowsOneOpenedBeforeSignInAfterIt()
         {
             using var run = new AppRun();
             Assert.Contains("Notification (Garnebex, vibrate, light) Сбор: в 15:00", run.Do("push Сбор|в 15:00"));
@@ -80,9 +81,9 @@ namespace Garnebex.Tests
             Assert.Contains("Toast: Сбор: в 15:00", run.SignIn());
 
             Uri received = null;
-            MessagingCenter.Subscribe<ApplicationBase, Uri>(this, "IncomingUrl", (_, uri) => received = uri);
+            MessagingCenter.Subscribe<ApplicationBase, Uri>(this, Messages.IncomingUrl, (_, uri) => received = uri);
             run.Do("open garnebex://person/1001");
-            MessagingCenter.Unsubscribe<ApplicationBase, Uri>(this, "IncomingUrl");
+            MessagingCenter.Unsubscribe<ApplicationBase, Uri>(this, Messages.IncomingUrl);
             Assert.Equal(new Uri("garnebex://person/1001"), received);
 
             var photo = run.Address.Replace("webservice.asmx", "content/petrenko.png");

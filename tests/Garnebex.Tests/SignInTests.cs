@@ -9,7 +9,7 @@ namespace Garnebex.Tests
         const string MainPage = "== Сотрудники ==";
 
         [Fact]
-        public void G2_EmptyFieldIsToldBeforeSendingWrongPasswordIsToldAndANotRememberedSignInIsAskedAgain()
+        public void EmptyFieldIsToldBeforeSendingWrongPasswordIsToldAndANotRememberedSignInIsAskedAgain()
         {
             using var run = new AppRun();
             // With the server stopped, anything sent would be told as "not available".
@@ -24,7 +24,7 @@ namespace Garnebex.Tests
         }
 
         [Fact]
-        public void G3_SmsCodeFromTheServerSignsInAndAWrongCodeIsRefused()
+        public void SmsCodeFromTheServerSignsInAndAWrongCodeIsRefused()
         {
             using var run = new AppRun();
             run.Do("tap Sign in by SMS", "type Phone 0501234567", "tap Send code");
@@ -34,7 +34,7 @@ namespace Garnebex.Tests
         }
 
         [Fact]
-        public void G4_ExternalSignInTakesTheAccountTheProviderNames()
+        public void ExternalSignInTakesTheAccountTheProviderNames()
         {
             using var run = new AppRun();
             Assert.Contains("Sign-in cancelled", run.Do("tap Sign in with Facebook", ""));
@@ -44,7 +44,7 @@ namespace Garnebex.Tests
         }
 
         [Fact]
-        public void G5_ForgottenPasswordGivesANewPasswordThatWorksAndTheOldOneNoLonger()
+        public void ForgottenPasswordGivesANewPasswordThatWorksAndTheOldOneNoLonger()
         {
             using var run = new AppRun();
             Assert.Contains("Toast: A new password has been sent to your e-mail", run.Do("tap Forgot password?", "shevchenko"));

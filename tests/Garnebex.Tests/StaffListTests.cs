@@ -25,7 +25,7 @@ namespace Garnebex.Tests
         static string AsOf(DateTime utc) => "Данные на  " + new DateToStringShort().Convert(utc, null, null, null);
 
         [Fact]
-        public void G6_ListShowsItsTimeKeepsItWhenUnchangedReplacesItWhenChangedAndShowsTheStoredCopyOffline()
+        public void ListShowsItsTimeKeepsItWhenUnchangedReplacesItWhenChangedAndShowsTheStoredCopyOffline()
         {
             using var run = new AppRun();
             var staff = run.StaffFile;
@@ -52,7 +52,7 @@ namespace Garnebex.Tests
         }
 
         [Fact]
-        public void G7_SearchFindsAPartOfANameOrOfTheDetailTextInAnyCase()
+        public void SearchFindsAPartOfANameOrOfTheDetailTextInAnyCase()
         {
             using var run = new AppRun();
             run.SignIn();
@@ -61,7 +61,7 @@ namespace Garnebex.Tests
         }
 
         [Fact]
-        public void G8_EachMenuFilterShowsItsPeopleMovesTheCheckAndIsKeptAfterRestart()
+        public void EachMenuFilterShowsItsPeopleMovesTheCheckAndIsKeptAfterRestart()
         {
             using var run = new AppRun();
             // People with no key may come with no key attribute at all.
@@ -83,7 +83,7 @@ namespace Garnebex.Tests
         }
 
         [Fact]
-        public void G9_SortToggleShowsNewestMovesFirstOrByNameWithItsIconAndIsKeptAfterRestart()
+        public void SortToggleShowsNewestMovesFirstOrByNameWithItsIconAndIsKeptAfterRestart()
         {
             using var run = new AppRun();
             run.SignIn(remember: true);

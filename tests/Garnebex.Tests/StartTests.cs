@@ -5,7 +5,7 @@ namespace Garnebex.Tests
     public class StartTests
     {
         [Fact]
-        public void G1_StartShowsLoginThenRememberedSignInSkipsItEvenOffline()
+        public void StartShowsLoginThenRememberedSignInSkipsItEvenOffline()
         {
             using var run = new AppRun();
             Assert.Contains("( Sign in )", run.Screen);

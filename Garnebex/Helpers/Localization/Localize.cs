@@ -19,12 +19,9 @@ namespace Garnebex.Helpers.Localization
 
         public static string GetString(string key, string comment)
         {
-            var temp = new ResourceManager("Garnebex.Resources.GarnebexResources", typeof(Localize).GetTypeInfo().Assembly);
-
+            var resourceManager = new ResourceManager("Garnebex.Resources.GarnebexResources", typeof(Localize).GetTypeInfo().Assembly);
             // Returns null when the key is absent.
-            string val = temp.GetString(key, ci);
-
-            return val;
+            return resourceManager.GetString(key, ci);
         }
     }
 }

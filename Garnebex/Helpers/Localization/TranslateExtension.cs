@@ -30,9 +30,9 @@ namespace Garnebex.Helpers.Localization
             // A null key yields empty text. A missing translation falls back to the key below.
             if (Text == null)
                 return "";
-            var temp = new ResourceManager(ResourceId, typeof(TranslateExtension).GetTypeInfo().Assembly);
+            var resourceManager = new ResourceManager(ResourceId, typeof(TranslateExtension).GetTypeInfo().Assembly);
 
-            var translation = temp.GetString(Text, ci);
+            var translation = resourceManager.GetString(Text, ci);
 
             if (translation == null)
             {
