@@ -141,10 +141,10 @@ namespace Common.CoreStandard.WebService
             {
                 return;
             }
-            var c = readCredentials();
-            if (c != null)
+            var credentials = readCredentials();
+            if (credentials != null)
             {
-                await signIn(c.Method(), c.Args(), true, c, true);
+                await signIn(credentials.Method(), credentials.Args(), true, credentials, true);
             }
             else if (!string.IsNullOrEmpty(Settings.Session) && !string.IsNullOrEmpty(Settings.UserId))
             {

@@ -322,7 +322,7 @@ namespace Device
                     AddTap(image, name);
                     return name == null ? Enumerable.Empty<string>() : new[] { "(" + name + ")" };
                 case Button button:
-                    _taps.Add((button.Text, () => Enabled(button, button.SendClicked)));
+                    _taps.Add((button.Text, () => RunIfEnabled(button, button.SendClicked)));
                     return new[] { "( " + button.Text + " )" };
                 case SearchBar search:
                     _searchBars.Add(search);
@@ -373,7 +373,7 @@ namespace Device
                     var text = CellText(cell);
                     var (group, index) = (g, i);
                     lines.Add("- " + text);
-                    _taps.Add((text, () => Enabled(list, () => list.NotifyRowTapped(group, index, cell))));
+                    _taps.Add((text, () => RunIfEnabled(list, () => list.NotifyRowTapped(group, index, cell))));
                 }
             }
             return lines;
@@ -418,7 +418,7 @@ namespace Device
             var gestures = view.GestureRecognizers.OfType<TapGestureRecognizer>().ToList();
             if (text != null && gestures.Count > 0)
             {
-                _taps.Add((text, () => Enabled(view, () => gestures.ForEach(g => g.SendTapped(view)))));
+                _taps.Add((text, () => RunIfEnabled(view, () => gestures.ForEach(g => g.SendTapped(view)))));
             }
         }
 
@@ -428,11 +428,11 @@ namespace Device
         string[] Field(VisualElement view, string name, string text, Action<string> type)
         {
             name = name ?? "";
-            _fields.Add((name, value => Enabled(view, () => type(value))));
+            _fields.Add((name, value => RunIfEnabled(view, () => type(value))));
             return new[] { $"[{name}: {text}]" };
         }
 
-        void Enabled(VisualElement element, Action action)
+        void RunIfEnabled(VisualElement element, Action action)
         {
             if (element.IsEnabled)
             {

@@ -191,12 +191,12 @@ namespace WebService
                 case "LOGINEXTERNAL":
                     // The sign-in stand-in's token is "<provider>:<e-mail>".
                     string provider = arg(args, "PROVIDER")?.ToLowerInvariant();
-                    string[] token = (arg(args, "TOKEN") ?? "").Split(':', 2);
-                    if ((provider != "google" && provider != "facebook") || token.Length != 2 || !token[0].Equals(provider, StringComparison.OrdinalIgnoreCase))
+                    string[] tokenParts = (arg(args, "TOKEN") ?? "").Split(':', 2);
+                    if ((provider != "google" && provider != "facebook") || tokenParts.Length != 2 || !tokenParts[0].Equals(provider, StringComparison.OrdinalIgnoreCase))
                     {
                         throw new ServiceError("Token is not valid");
                     }
-                    user = _users.FirstOrDefault(u => string.Equals(u.Email, token[1], StringComparison.OrdinalIgnoreCase)) ?? throw new ServiceError("No user has the e-mail " + token[1]);
+                    user = _users.FirstOrDefault(u => string.Equals(u.Email, tokenParts[1], StringComparison.OrdinalIgnoreCase)) ?? throw new ServiceError("No user has the e-mail " + tokenParts[1]);
                     return signIn(user);
                 case "FORGOTPASSWORD":
                     user = findUser(arg(args, "LOGIN")) ?? throw new ServiceError("Unknown user");
